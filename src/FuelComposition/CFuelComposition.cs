@@ -1,0 +1,396 @@
+using Borland.Delphi;
+using elementareVerbrennung;
+using SyleDorElementDescrBase;
+using SyleDorElementRslt;
+using SyleDorFCompRes;
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace FuelComposition
+{
+	/// <summary>
+	/// Klasse zur Abbildung der Brennstoffkomposition. Hier lassen sich alle brennstoffvolumenbezogenen Werte setzen und abrufen.
+	/// Um dies ermöglichen zu können, greift diese Klasse intern auf elementare Verbrennungsrechnungen zurück.
+	/// </summary>
+	[Serializable]
+	[TUnitName("FuelComposition")]
+	public class CFuelComposition
+	{
+		private string _Name;
+
+		private double _Hu;
+
+		private double _uGe;
+
+		private double _yK;
+
+		private double _PowerFrac;
+
+		private double _AshFraction;
+
+		private DataTable _dT;
+
+        private ArrayList _aFBDsc = new ArrayList();
+        private ArrayList _aFRDsc = new ArrayList();
+
+		private CVerbFCompRes _FMixRslt = new CVerbFCompRes();
+
+		/// <summary>
+		/// Object-Container für Gemischkomponenten; Elementarer Part
+		/// </summary>
+		public CVerbElementDescrBase getComponent(int Idx)
+		{
+			// Idx is 1-based: Idx 1 maps to list slot 0. Only the upper bound is checked, so Idx 0
+			// or below reaches the list with a negative index.
+			if (Idx - 1 < _aFBDsc.Count)
+			{
+				return (CVerbElementDescrBase)_aFBDsc[Idx - 1];
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Ermittelt die Summe aller Komponenten des Brennstoffes.
+		/// In idealer Weise beträgt die Summe aller Massenanteilen 1000 g/kg.
+		/// </summary>
+		public double get_FractionSum()
+		{
+			double num = 0.0;
+			foreach (DataRow row in _dT.Rows)
+			{
+				DataRow dataRow = row;
+				try
+				{
+					if (dataRow.RowState != DataRowState.Deleted)
+					{
+						// Rows whose share renders as an empty string (DBNull) are skipped rather
+						// than converted, so a blank cell counts as zero.
+						if (Borland.Delphi.Units.System.ef(dataRow["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
+						{
+							num = checked(num + Convert.ToDouble(dataRow["Masse-Anteil [ g/kg]"]));
+						}
+					}
+					else
+					{
+						// Removing the current row while iterating Rows changes the collection
+						// under the foreach; any resulting exception is swallowed by the catch
+						// below.
+						_dT.Rows.Remove(dataRow);
+					}
+				}
+                catch (Exception ex2)
+				{
+					// Exceptions per row are stored and cleared at once, so a bad row is silently
+					// left out of the sum.
+					Borland.Delphi.Units.System.dy = ex2;
+					Borland.Delphi.Units.System.dy = null;
+				}
+			}
+			// Ash is not a table row, so it is added on top: rows 850 + 50 g/kg plus ash 100 gives
+			// 1000.
+			return checked(num + _AshFraction);
+		}
+
+		/// <summary>
+		/// Prüft, ob der Brennstoff gültig ist.
+		/// </summary>
+		/// <remarks>
+		/// Der Brennstoff gilt als gültig, wenn er aus 1000 g/kg besteht.
+		/// </remarks>
+		[Browsable(false)]
+		public bool isValid
+		{
+			get
+			{
+				// Walks the rows from last to first and, unlike get_FractionSum, leaves deleted
+				// rows in place.
+				int num = _dT.Rows.Count;
+				double num2 = _AshFraction;
+				if (num > 0)
+				{
+					do
+					{
+						num = checked(num + -1);
+						try
+						{
+							if (_dT.Rows[num].RowState != DataRowState.Deleted)
+							{
+								if (Borland.Delphi.Units.System.ef(_dT.Rows[num]["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
+								{
+									num2 = checked(num2 + Convert.ToDouble(_dT.Rows[num]["Masse-Anteil [ g/kg]"]));
+								}
+							}
+						}
+						catch (Exception ex)
+						{
+							Borland.Delphi.Units.System.dy = ex;
+							Borland.Delphi.Units.System.dy = null;
+						}
+					}
+					while (num > 0);
+				}
+				// Convert.ToInt32 rounds to nearest (banker's rounding at .5), so totals from
+				// 999.5 up to 1000.5 both count as valid; 999.4 does not.
+				return Convert.ToInt32(num2) == 1000;
+			}
+		}
+
+		public CFuelComposition()
+		{
+			// The column names here must match the literal keys used in get_FractionSum, isValid
+			// and calculateResults.
+			_dT = new DataTable("FuelTable");
+			_dT.Columns.Add("Bezeichner", Type.GetType("System.String"));
+			_dT.Columns.Add("Masse-Anteil [ g/kg]", Type.GetType("System.Double"));
+		}
+
+		public CVerbFCompRes calculateResults(string Name, double Hu, double PFrac, double AschFrac, double ExceAir, double humidity, double uGe, CElementareVerbrennung ev)
+		{
+			// Both lists are emptied first so results from an earlier call do not mix into this
+			// one; _aFBDsc and _aFRDsc stay index-aligned.
+			while (_aFRDsc.Count > 0)
+			{
+				_aFRDsc.RemoveAt(0);
+			}
+			while (_aFBDsc.Count > 0)
+			{
+				_aFBDsc.RemoveAt(0);
+			}
+			// Only uGe, PFrac and ash are stored on the instance; Name and Hu are passed through
+			// to the mixture result without updating _Name or _Hu.
+			_uGe = uGe;
+			_yK = PFrac;
+			_AshFraction = AschFrac;
+			int num = 0;
+			checked
+			{
+
+				int num2 = _dT.Rows.Count - 1;
+				for (int i = num; i <= num2; i++)
+				{
+					CVerbElementDescrBase cVerbElementDescrBase;
+					try
+					{
+						// A row whose name the element catalogue cannot resolve yields null and is
+						// left out of the mixture.
+						cVerbElementDescrBase = ev.getElementByName(_dT.Rows[i]["Bezeichner"].ToString());
+					}
+					catch (Exception ex)
+					{
+						Borland.Delphi.Units.System.dy = ex;
+						cVerbElementDescrBase = null;
+						Borland.Delphi.Units.System.dy = null;
+					}
+					if (cVerbElementDescrBase != null)
+					{
+						try
+						{
+							// g/kg becomes a mass fraction: 120 g/kg gives 0.12.
+							double fraction = Convert.ToDouble(_dT.Rows[i]["Masse-Anteil [ g/kg]"]) / 1000.0;
+							// The descriptor is added before the result is built, so if the
+							// constructor throws, _aFBDsc holds one entry more than _aFRDsc.
+							_aFBDsc.Add(cVerbElementDescrBase);
+							CEVerbElementRslt value = new CEVerbElementRslt(cVerbElementDescrBase, AschFrac, ExceAir, humidity, PFrac, fraction);
+							_aFRDsc.Add(value);
+						}
+						catch (Exception ex3)
+						{
+							Borland.Delphi.Units.System.dy = ex3;
+							Borland.Delphi.Units.System.dy = null;
+						}
+					}
+				}
+				// The same _FMixRslt instance is recalculated and returned on every call, so
+				// callers holding an earlier result see it change.
+				_FMixRslt.calculate(Name, Hu, _aFBDsc, _aFRDsc, uGe, PFrac, ExceAir);
+				return _FMixRslt;
+			}
+		}
+
+		[Browsable(false)]
+		public string Name
+		{
+			get
+			{
+				return _Name;
+			}
+			set
+			{
+				_Name = value;
+			}
+		}
+
+		[Browsable(false)]
+		public double FracSum => get_FractionSum();
+
+		[Browsable(false)]
+		public double Hu
+		{
+			get
+			{
+				return _Hu;
+			}
+			set
+			{
+				_Hu = value;
+			}
+		}
+
+		[Browsable(false)]
+		public double PFrac
+		{
+			get
+			{
+				return _PowerFrac;
+			}
+			set
+			{
+				_PowerFrac = value;
+			}
+		}
+
+		[Browsable(false)]
+		public double uGe
+		{
+			get
+			{
+				return _uGe;
+			}
+			set
+			{
+				_uGe = value;
+			}
+		}
+
+		[Browsable(false)]
+		public double AshFract
+		{
+			get
+			{
+				return _AshFraction;
+			}
+			set
+			{
+				_AshFraction = value;
+			}
+		}
+
+		/// <summary>
+		/// Array von Object-Containern zu den Gemischkomponenten; jede einzelne Komponente kann auf ihre Eigenschaften geprüft werden
+		/// </summary>
+		[IndexerName("Comp")]
+		[Browsable(false)]
+		public CVerbElementDescrBase this[int Idx]
+		{
+			get
+			{
+				return getComponent(Idx);
+			}
+		}
+
+		/// <summary>
+		/// Gibt die Zeilenquelle des Brennstoffes zurück.
+		/// </summary>
+		[Browsable(false)]
+		public DataTable FuelTbl => _dT;
+
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+
+        [TMethod(4u)]
+        public static a ClassParent(ac Self)
+        {
+            return TObjectHelper.ClassParent(Self);
+        }
+
+        [TMethod(4u)]
+        public static bool ClassNameIs(ac Self, string Name)
+        {
+            return TObjectHelper.ClassNameIs(Self, Name);
+        }
+
+        [TMethod(4u)]
+        public static Type ClassInfo(ac Self)
+        {
+            return TObjectHelper.ClassInfo(Self);
+        }
+
+        [TMethod(4u)]
+        public static bool InheritsFrom(ac Self, a AClass)
+        {
+            return TObjectHelper.InheritsFrom(Self, AClass);
+        }
+
+        [TMethod(4u)]
+        public static MemberInfo MethodAddress(ac Self, string AName)
+        {
+            return TObjectHelper.MethodAddress(Self, AName);
+        }
+
+        [TMethod(4u)]
+        public static string MethodName(ac Self, MemberInfo ACode)
+        {
+            return TObjectHelper.MethodName(Self, ACode);
+        }
+
+        public a ClassType()
+        {
+            return TObjectHelper.ClassType(this);
+        }
+
+        [TMethod(4u)]
+        public static string ClassName(ac Self)
+        {
+            return TObjectHelper.ClassName(Self);
+        }
+
+        public object FieldAddress(string AName)
+        {
+            return TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        static CFuelComposition()
+        {
+            // Runs the unit's class constructor first so its static state is set up before this
+            // class is used.
+            RuntimeHelpers.RunClassConstructor(typeof(FuelComposition.Units.FuelComposition).TypeHandle);
+        }
+
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public class ac : a
+        {
+            public static ac dd;
+
+            public ac()
+            {
+                FInstanceTypeHandle = typeof(CFuelComposition).TypeHandle;
+            }
+
+            static ac()
+            {
+                dd = new ac();
+                // Forces CFuelComposition's static constructor after the shared dd instance
+                // exists.
+                RuntimeHelpers.RunClassConstructor(typeof(CFuelComposition).TypeHandle);
+            }
+
+            public virtual object __n1049ec8bca7661586f504ffd()
+            {
+                return new CFuelComposition();
+            }
+        }
+    }
+}
