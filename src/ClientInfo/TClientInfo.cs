@@ -195,6 +195,15 @@ namespace ClientInfo
 			}
 		}
 
+		/// <summary>
+		/// _TC is not stored with the licence record, so a record read back gets a new one.
+		/// </summary>
+		[OnDeserialized]
+		private void CreateCrypto(StreamingContext context)
+		{
+			_TC = new TCrypto();
+		}
+
 		public void Free()
 		{
 			Borland.Delphi.TObjectHelper.Free(this);
@@ -236,8 +245,8 @@ namespace ClientInfo
 			bool Result = true;
 			if (car.Count >= 28)
 			{
-				Result = _ar[28].ToString().Equals(Crypto.Units.Crypto.sTAN[0]) ||
-					_ar[28].ToString().Equals(Crypto.Units.Crypto.sTAN[2]);
+				Result = car[28].ToString().Equals(Crypto.Units.Crypto.sTAN[0]) ||
+					car[28].ToString().Equals(Crypto.Units.Crypto.sTAN[2]);
 			}
 			return Result;
 		}

@@ -212,7 +212,7 @@ namespace EnterKeyForm
 		}
 
     [CLSCompliant(false), ComVisible(false)]
-    public class TEnterKeyFormClass : Borland.Delphi.a {
+    public class TEnterKeyFormClass : Borland.Delphi.TClass {
       public static EnterKeyForm.TEnterKeyForm.TEnterKeyFormClass Instance;
       
       public TEnterKeyFormClass(){ FInstanceTypeHandle = typeof(TEnterKeyForm).TypeHandle; }

@@ -70,7 +70,7 @@ namespace FuelComposition
 					{
 						// Rows whose share renders as an empty string (DBNull) are skipped rather
 						// than converted, so a blank cell counts as zero.
-						if (Borland.Delphi.Units.System.ef(dataRow["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
+						if (Borland.Delphi.Units.System.CompareStr(dataRow["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
 						{
 							num = checked(num + Convert.ToDouble(dataRow["Masse-Anteil [ g/kg]"]));
 						}
@@ -87,8 +87,8 @@ namespace FuelComposition
 				{
 					// Exceptions per row are stored and cleared at once, so a bad row is silently
 					// left out of the sum.
-					Borland.Delphi.Units.System.dy = ex2;
-					Borland.Delphi.Units.System.dy = null;
+					Borland.Delphi.Units.System.ExceptionObject = ex2;
+					Borland.Delphi.Units.System.ExceptionObject = null;
 				}
 			}
 			// Ash is not a table row, so it is added on top: rows 850 + 50 g/kg plus ash 100 gives
@@ -120,7 +120,7 @@ namespace FuelComposition
 						{
 							if (_dT.Rows[num].RowState != DataRowState.Deleted)
 							{
-								if (Borland.Delphi.Units.System.ef(_dT.Rows[num]["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
+								if (Borland.Delphi.Units.System.CompareStr(_dT.Rows[num]["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
 								{
 									num2 = checked(num2 + Convert.ToDouble(_dT.Rows[num]["Masse-Anteil [ g/kg]"]));
 								}
@@ -128,8 +128,8 @@ namespace FuelComposition
 						}
 						catch (Exception ex)
 						{
-							Borland.Delphi.Units.System.dy = ex;
-							Borland.Delphi.Units.System.dy = null;
+							Borland.Delphi.Units.System.ExceptionObject = ex;
+							Borland.Delphi.Units.System.ExceptionObject = null;
 						}
 					}
 					while (num > 0);
@@ -182,9 +182,9 @@ namespace FuelComposition
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.dy = ex;
+						Borland.Delphi.Units.System.ExceptionObject = ex;
 						cVerbElementDescrBase = null;
-						Borland.Delphi.Units.System.dy = null;
+						Borland.Delphi.Units.System.ExceptionObject = null;
 					}
 					if (cVerbElementDescrBase != null)
 					{
@@ -200,8 +200,8 @@ namespace FuelComposition
 						}
 						catch (Exception ex3)
 						{
-							Borland.Delphi.Units.System.dy = ex3;
-							Borland.Delphi.Units.System.dy = null;
+							Borland.Delphi.Units.System.ExceptionObject = ex3;
+							Borland.Delphi.Units.System.ExceptionObject = null;
 						}
 					}
 				}
@@ -305,7 +305,7 @@ namespace FuelComposition
         }
 
         [TMethod(4u)]
-        public static a ClassParent(ac Self)
+        public static TClass ClassParent(ac Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -323,7 +323,7 @@ namespace FuelComposition
         }
 
         [TMethod(4u)]
-        public static bool InheritsFrom(ac Self, a AClass)
+        public static bool InheritsFrom(ac Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -340,7 +340,7 @@ namespace FuelComposition
             return TObjectHelper.MethodName(Self, ACode);
         }
 
-        public a ClassType()
+        public TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -370,7 +370,7 @@ namespace FuelComposition
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ac : a
+        public class ac : TClass
         {
             public static ac dd;
 

@@ -138,7 +138,7 @@ namespace LicClientMain {
       InitializeComponent();
       // _clientInfo is filled by ref here and read later by Load; the return value becomes
       // _bIsNew.
-      _bIsNew = ClientInfo.TClientInfo.loadFromFile(ClientInfo.TClientInfo.ai.dj, ref _clientInfo);
+      _bIsNew = ClientInfo.TClientInfo.loadFromFile(ClientInfo.TClientInfo.TClientInfoClass.Instance, ref _clientInfo);
 		}
     
 		public bool mayRun()
@@ -161,7 +161,7 @@ namespace LicClientMain {
 		}
 
     [CLSCompliant(false), ComVisible(false)]
-    public class TLicCLientMainClass : Borland.Delphi.a {
+    public class TLicCLientMainClass : Borland.Delphi.TClass {
       public static LicClientMain.TLicCLientMain.TLicCLientMainClass Instance;
       
       public TLicCLientMainClass(){ FInstanceTypeHandle = typeof(TLicCLientMain).TypeHandle; }

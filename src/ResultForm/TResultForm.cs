@@ -20,7 +20,7 @@ namespace ResultForm
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class TResultFormMeta : a
+		public class TResultFormMeta : TClass
 		{
 			public static TResultFormMeta Instance;
 

@@ -68,7 +68,7 @@ namespace SyleDorElementRslt
         }
 
         /// <summary>
-        /// ashC and ExceAir are taken in percent. hAir is used as a ratio as it stands, and yK is
+        /// ashC is taken in g/kg and ExceAir in percent. hAir is used as a ratio as it stands, and yK is
         /// the fuel quantity every amount is scaled by. cE must not be null, because it is read at
         /// once.
         /// </summary>
@@ -76,8 +76,8 @@ namespace SyleDorElementRslt
         {
             _cE = cE;
             _yK = yK;
-            // The ash share is given in percent and kept as a fraction, so 10 becomes 0.1.
-            _AshContent = ashC / 100;
+            // The ash share is given in g/kg and kept as a fraction, so 100 becomes 0.1.
+            _AshContent = ashC / 1000;
             _XH2OL = hAir;
             // Excess air in percent becomes the air ratio, so 20 becomes 1.2 and 0 becomes 1.0.
             // Every (e - 1) term below is then the surplus beyond the minimum air and is zero at
@@ -639,8 +639,8 @@ namespace SyleDorElementRslt
             TObjectHelper.Free(this);
         }
 
-        [return: TAliasType(typeof(Borland.Delphi.a))]
-        public Borland.Delphi.a ClassType()
+        [return: TAliasType(typeof(Borland.Delphi.TClass))]
+        public Borland.Delphi.TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -658,8 +658,8 @@ namespace SyleDorElementRslt
         }
 
         [TMethod(TMethodImplementationFlags.IsDynamicBase | TMethodImplementationFlags.IsInstance)]
-        [return: TAliasType(typeof(Borland.Delphi.a))]
-        public static Borland.Delphi.a ClassParent(MetaCEVerbElementRslt Self)
+        [return: TAliasType(typeof(Borland.Delphi.TClass))]
+        public static Borland.Delphi.TClass ClassParent(MetaCEVerbElementRslt Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -671,7 +671,7 @@ namespace SyleDorElementRslt
         }
 
         [TMethod(TMethodImplementationFlags.IsDynamicBase | TMethodImplementationFlags.IsInstance)]
-        public static bool InheritsFrom(MetaCEVerbElementRslt Self, Borland.Delphi.a AClass)
+        public static bool InheritsFrom(MetaCEVerbElementRslt Self, Borland.Delphi.TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -699,7 +699,7 @@ namespace SyleDorElementRslt
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaCEVerbElementRslt : Borland.Delphi.a
+        public class MetaCEVerbElementRslt : Borland.Delphi.TClass
         {
             public static MetaCEVerbElementRslt df;
 

@@ -248,8 +248,8 @@ namespace SyleDorInputs
 			}
 			catch(Exception e)
 			{
-				Borland.Delphi.Global.LastException =e;
-				Borland.Delphi.Global.LastException=null;
+				Borland.Delphi.Units.System.ExceptionObject =e;
+				Borland.Delphi.Units.System.ExceptionObject=null;
 			}
 
 			string pfad;
@@ -266,12 +266,12 @@ namespace SyleDorInputs
 				{
 					fs2.Close();
 				}
-				Borland.Delphi.Global.LastException=null;
+				Borland.Delphi.Units.System.ExceptionObject=null;
 			}
 			catch(Exception e)
 			{
-				Borland.Delphi.Global.LastException =e;
-				Borland.Delphi.Global.LastException=null;
+				Borland.Delphi.Units.System.ExceptionObject =e;
+				Borland.Delphi.Units.System.ExceptionObject=null;
 			}
 		}
 
@@ -300,9 +300,9 @@ namespace SyleDorInputs
 				}
 				catch(Exception e)
 				{
-					Borland.Delphi.Global.LastException= e;
+					Borland.Delphi.Units.System.ExceptionObject= e;
 					fs.Close();
-					Borland.Delphi.Global.LastException=null;
+					Borland.Delphi.Units.System.ExceptionObject=null;
 				}
 
 			}
@@ -328,14 +328,14 @@ namespace SyleDorInputs
 				{
 					BinaryFormatter formatter = new BinaryFormatter();
 					result= (formatter.Deserialize(fs) as SyleDorInputs.CEVerbInputs);
-					Borland.Delphi.Global.LastException=null;
+					Borland.Delphi.Units.System.ExceptionObject=null;
 					return result;
 				}
 				catch(Exception e)
 				{
-					Borland.Delphi.Global.LastException= e;
+					Borland.Delphi.Units.System.ExceptionObject= e;
 					fs.Close();
-					Borland.Delphi.Global.LastException=null;
+					Borland.Delphi.Units.System.ExceptionObject=null;
 					result = new CEVerbInputs();
 					return result;
 				}
@@ -511,13 +511,13 @@ namespace SyleDorInputs
 
 
 		// Type and runtime type information access
-		[return: TAliasType(typeof(TObjectClass))]
-		public  TObjectClass ClassType() {return TObjectHelper.ClassType(this); }
+		[return: TAliasType(typeof(TClass))]
+		public  TClass ClassType() {return TObjectHelper.ClassType(this); }
 		[TMethod(4u)] public static string ClassName(MetaCEVerbInputs Self) { return TObjectHelper.ClassName(Self); }
 		[TMethod(4u)] public static bool ClassNameIs(MetaCEVerbInputs Self, string Name) { return TObjectHelper.ClassNameIs(Self, Name); }
-		[TMethod(4u)] [return: TAliasType(typeof(TObjectClass))] public static TObjectClass ClassParent(MetaCEVerbInputs Self) { return TObjectHelper.ClassParent(Self); }
+		[TMethod(4u)] [return: TAliasType(typeof(TClass))] public static TClass ClassParent(MetaCEVerbInputs Self) { return TObjectHelper.ClassParent(Self); }
 		[TMethod(4u)] public static Type ClassInfo(MetaCEVerbInputs Self) { return TObjectHelper.ClassInfo(Self); }
-		[TMethod(4u)] public static bool InheritsFrom(MetaCEVerbInputs Self, TObjectClass AClass) { return TObjectHelper.InheritsFrom(Self, AClass); }
+		[TMethod(4u)] public static bool InheritsFrom(MetaCEVerbInputs Self, TClass AClass) { return TObjectHelper.InheritsFrom(Self, AClass); }
 		[TMethod(4u)] public static System.Reflection.MemberInfo MethodAddress(MetaCEVerbInputs Self, string AName) { return TObjectHelper.MethodAddress(Self, AName); }
 		[TMethod(4u)] public static string MethodName(MetaCEVerbInputs Self, System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName(Self, ACode); }
 
@@ -532,7 +532,7 @@ namespace SyleDorInputs
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaCEVerbInputs :  TObjectClass {
+        public class MetaCEVerbInputs :  TClass {
             public  static  MetaCEVerbInputs Instance = new MetaCEVerbInputs( );
             public   MetaCEVerbInputs() {FInstanceTypeHandle = typeof(CEVerbInputs).TypeHandle;}
             public virtual  Object __n1049ec8bca7661586f504ffd() {Object Result = default(CEVerbInputs); Result = (Object) (new CEVerbInputs()) ; return Result;}

@@ -97,7 +97,7 @@ namespace SyleDorMainForm
             eV = new elementareVerbrennung.CElementareVerbrennung();
             // The stored inputs are loaded at start-up, before the grids are bound in the Load
             // handler.
-            eVInp = SyleDorInputs.CEVerbInputs.LoadFromFile();
+            eVInp = SyleDorInputs.CEVerbInputs.LoadFromFile(SyleDorInputs.CEVerbInputs.MetaCEVerbInputs.Instance);
             // The fuel definition form shares eV, so fuels defined there are used in the
             // calculation.
             _FuelDefForm = new FuelDefMainForm.TFuelDefForm(eV);

@@ -28,11 +28,11 @@ namespace UGasPropDlg
 			}
 			catch (System.Exception E)
 			{
-				Borland.Delphi.Units.System.dy = E;
+				Borland.Delphi.Units.System.ExceptionObject = E;
 				
 				Result = 0;
 				
-				Borland.Delphi.Units.System.dy = null;
+				Borland.Delphi.Units.System.ExceptionObject = null;
 			}
 			return Result;
 		}
@@ -50,10 +50,10 @@ namespace UGasPropDlg
 			{
 				Ctrl = Child;
 				
-				if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.eb(Ctrl), Borland.Delphi.Units.System.ea(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
+				if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.ClassOf(Ctrl), Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
 				{
 					I = (C1.Win.C1Input.C1NumericEdit) Ctrl;
-					if (I.Tag != null && Borland.Delphi.Units.System.ef(I.Tag.ToString(), "SUM") == 0 && I.Value != null)
+					if (I.Tag != null && Borland.Delphi.Units.System.CompareStr(I.Tag.ToString(), "SUM") == 0 && I.Value != null)
 					{
 						try
 						{
@@ -61,9 +61,9 @@ namespace UGasPropDlg
 						}
 						catch (System.Exception E)
 						{
-							Borland.Delphi.Units.System.dy = E;
+							Borland.Delphi.Units.System.ExceptionObject = E;
 							
-							Borland.Delphi.Units.System.dy = null;
+							Borland.Delphi.Units.System.ExceptionObject = null;
 						}
 					}
 					// Every numeric edit is enabled again, undoing the disabling done on Enter
@@ -119,7 +119,7 @@ namespace UGasPropDlg
 			
 			// With the sum at exactly 100, an empty field is disabled on entry so no further share
 			// can be typed into it.
-			if (this._Rest == 0 && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.eb(sender), Borland.Delphi.Units.System.ea(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
+			if (this._Rest == 0 && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.ClassOf(sender), Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
 			{
 				I = (C1.Win.C1Input.C1NumericEdit) sender;
 				if (Convert.ToDouble(I.Value) == 0)
@@ -130,7 +130,7 @@ namespace UGasPropDlg
 			// With part of the 100 % still open, an empty field is prefilled with the remainder
 			// and its upper bound set to it. For example, 79 % entered gives 21 in the field and a
 			// limit of 21.
-			if (this._Rest > 0 && this._Rest < 100 && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.eb(sender), Borland.Delphi.Units.System.ea(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
+			if (this._Rest > 0 && this._Rest < 100 && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.ClassOf(sender), Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
 			{
 				I = (C1.Win.C1Input.C1NumericEdit) sender;
 				I.Enabled = true;
@@ -351,9 +351,9 @@ namespace UGasPropDlg
 				
 				HeatTransfCapacityInput.Value = (decimal) _GasProps.RLambda;
 				
-				DynViscInput.Value = (decimal) (_GasProps.RKinVisc * 1000000);
+				DynViscInput.Value = (decimal) (_GasProps.RDynVisc * 1000000);
 				
-				kinViscInput.Value = (decimal) (_GasProps.RDynVisc * 1000000);
+				kinViscInput.Value = (decimal) (_GasProps.RKinVisc * 1000000);
 				
 				PrantlOutput.Text = _GasProps.RPrandtl.ToString("0.00000");
 				
@@ -369,7 +369,7 @@ namespace UGasPropDlg
 #region Dynamische Klassendeklaration
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         [System.CLSCompliantAttribute(false)]
-        public class MetaClass : Borland.Delphi.a
+        public class MetaClass : Borland.Delphi.TClass
         {
             public static TGasPropDlg.MetaClass Instance = null;
             public MetaClass()

@@ -245,11 +245,11 @@ namespace UGaspropLib
 					// with rho 1.25 and 1.43 give Σ = 1.34 and x = 0.625 / 1.34 ≈ 0.466.
 					for (I = eGMPercent.Air; I <= eGMPercent.SO3; I++)
 					{
-						_RRho = _RRho + _RVp[(int) I] * GasConstants.rho[(int) I];
+						_RRho = _RRho + _RVp[(int) I] * GasCoefficients.rho[(int) I];
 					}
 					for (I = eGMPercent.Air; I <= eGMPercent.SO3; I++)
 					{
-						_RXp[(int) I] = _RVp[(int) I] * GasConstants.rho[(int) I] / _RRho;
+						_RXp[(int) I] = _RVp[(int) I] * GasCoefficients.rho[(int) I] / _RRho;
 					}
 				}
 				
@@ -283,16 +283,16 @@ namespace UGaspropLib
 					{
 						for (z = 0; z <= 4; z++)
 						{
-							rcp[(int) I] += GasConstants.bk1[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(TCIn, z) / ( z + 1);
+							rcp[(int) I] += GasCoefficients.bk1[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(TCIn, z) / ( z + 1);
 							
-							rcpOut[(int) I] += GasConstants.bk1[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(TCOut, z) / ( z + 1);
+							rcpOut[(int) I] += GasCoefficients.bk1[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(TCOut, z) / ( z + 1);
 							
-							rlambda[(int) I] += GasConstants.lk[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(_TCIn, z);
+							rlambda[(int) I] += GasCoefficients.lk[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(_TCIn, z);
 							
-							dynvisc[(int) I] += GasConstants.nk1[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(_TCIn, z);
+							dynvisc[(int) I] += GasCoefficients.nk1[(int) I, z] * UGaspropLib.Units.UGaspropLib.Pot(_TCIn, z);
 						}
 						
-						tmp += 0.37095 / GasConstants.rho[(int) I] * _RXp[(int) I];
+						tmp += 0.37095 / GasCoefficients.rho[(int) I] * _RXp[(int) I];
 						
 						// SumRv and W collect the component values at TCIn and TCOut, weighted by
 						// mass fraction.
@@ -302,7 +302,7 @@ namespace UGaspropLib
 					}
 				}
 				
-				if (aRx[6] > 0)
+				if (_RXp[6] > 0)
 				{
 					rcp[6] = (2.4940126297e-11 * UGaspropLib.Units.UGaspropLib.Pot(TCIn, 3.0) - 8.70779232485432e-08 * (TCIn*TCIn)+ 0.000125047457309679 * TCIn + 0.143576197409232) * 4.186;
 					
@@ -310,9 +310,9 @@ namespace UGaspropLib
 					
 					rlambda[6] = (2.57936419e-07 * (_TCIn*_TCIn)+ 6.730842164e-05 * _TCIn + 0.012687674288903);
 					
-					dynvisc[6] = (2.7560058e-11 * (_TCIn*_TCIn)+ 2.8560976754e-08 * _TCIn + 3.909179327522e-06) * GasConstants.rho[6] / Y1;
+					dynvisc[6] = (2.7560058e-11 * (_TCIn*_TCIn)+ 2.8560976754e-08 * _TCIn + 3.909179327522e-06) * GasCoefficients.rho[6] / Y1;
 					
-					tmp += 0.37095 / GasConstants.rho[6] * _RXp[6];
+					tmp += 0.37095 / GasCoefficients.rho[6] * _RXp[6];
 					
 					SumRv += rcp[6] * _RXp[6];
 					
@@ -334,13 +334,13 @@ namespace UGaspropLib
 					{
 						// Volume fractions are rebuilt from the mass fractions, v = x·rho / rho_i.
 						// Conductivity and dynamic viscosity are mixed by these volume fractions.
-						_RVp[(int) I] = _RXp[(int) I] * _RRho / GasConstants.rho[(int) I];
+						_RVp[(int) I] = _RXp[(int) I] * _RRho / GasCoefficients.rho[(int) I];
 						
 						_RDynVisc += dynvisc[(int) I] * _RVp[(int) I];
 						
 						_RLambda += rlambda[(int) I] * _RVp[(int) I];
 						
-						SumRv += _RXp[(int) I] * GasConstants.mol[(int) I];
+						SumRv += _RXp[(int) I] * GasCoefficients.mol[(int) I];
 					}
 				}
 				
@@ -359,8 +359,8 @@ namespace UGaspropLib
 			Borland.Delphi.TObjectHelper.Free(this);
 		}
 		
-		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.a))]
-		public Borland.Delphi.a ClassType()
+		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
+		public Borland.Delphi.TClass ClassType()
 		{
 			return Borland.Delphi.TObjectHelper.ClassType(this);
 		}
@@ -375,8 +375,8 @@ namespace UGaspropLib
 			return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[Borland.Delphi.TMethod(4u)]
-		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.a))]
-		public static Borland.Delphi.a ClassParent(TGasProp.MetaClass Self)
+		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
+		public static Borland.Delphi.TClass ClassParent(TGasProp.MetaClass Self)
 		{
 			return Borland.Delphi.TObjectHelper.ClassParent(Self);
 		}
@@ -386,7 +386,7 @@ namespace UGaspropLib
 			return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 		}
 		[Borland.Delphi.TMethod(4u)]
-		public static bool InheritsFrom(TGasProp.MetaClass Self,  Borland.Delphi.a AClass)
+		public static bool InheritsFrom(TGasProp.MetaClass Self,  Borland.Delphi.TClass AClass)
 		{
 			return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -410,7 +410,7 @@ namespace UGaspropLib
 		}
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : Borland.Delphi.a
+		public class MetaClass : Borland.Delphi.TClass
 		{
 			public static TGasProp.MetaClass Instance = null;
 			

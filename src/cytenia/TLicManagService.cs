@@ -48,6 +48,11 @@ namespace cytenia
 		public TLicManagService() : base()
 		{
 			Url = "http://licensehost.example/LicensManager/LicManagService.asmx";
+			// The exe's config may point the client at another server.
+			if (System.Configuration.ConfigurationManager.AppSettings["LicManagServiceUrl"] != null)
+			{
+				Url = System.Configuration.ConfigurationManager.AppSettings["LicManagServiceUrl"];
+			}
 		}
 
 		#pragma warning disable 414

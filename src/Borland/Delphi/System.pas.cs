@@ -128,3 +128,97 @@ namespace Borland.Delphi
 		#pragma warning restore 414
 	}
 }
+
+namespace Borland.Delphi
+{
+	/// <summary>
+	/// Names the Delphi unit a class was declared in.
+	/// </summary>
+	public class TUnitNameAttribute : System.Attribute
+	{
+		public readonly string UnitName;
+
+		public TUnitNameAttribute(string AUnitName)
+		{
+			UnitName = AUnitName;
+		}
+	}
+
+	[System.Flags]
+	public enum TMethodImplementationFlags : uint
+	{
+		IsDynamicBase = 1,
+		IsInstance = 4
+	}
+
+	/// <summary>
+	/// Marks a static method that stands for a Delphi class method; its first parameter is Self.
+	/// </summary>
+	public class TMethodAttribute : System.Attribute
+	{
+		public readonly TMethodImplementationFlags Flags;
+
+		public TMethodAttribute(uint AFlags)
+		{
+			Flags = (TMethodImplementationFlags) AFlags;
+		}
+
+		public TMethodAttribute(TMethodImplementationFlags AFlags)
+		{
+			Flags = AFlags;
+		}
+	}
+
+	/// <summary>
+	/// Gives the Delphi type that a parameter or result of a more general .NET type stands for.
+	/// </summary>
+	public class TAliasTypeAttribute : System.Attribute
+	{
+		public readonly System.Type AliasType;
+
+		public TAliasTypeAttribute(System.Type AAliasType)
+		{
+			AliasType = AAliasType;
+		}
+	}
+
+	/// <summary>
+	/// Marks a constant that is the key of a resource string.
+	/// </summary>
+	public class TResourceKeyStringAttribute : System.Attribute
+	{
+	}
+
+	public class ERangeError : System.Exception
+	{
+		public ERangeError(string AMessage) : base(AMessage)
+		{
+		}
+	}
+
+	/// <summary>
+	/// The application object that the runtime unit creates and keeps in ApplicationObject.
+	/// </summary>
+	public class TApplication
+	{
+	}
+
+	/// <summary>
+	/// A Win32 BOOL: four bytes, zero for false.
+	/// </summary>
+	public struct LongBool
+	{
+		private int FValue;
+	}
+}
+
+namespace Borland.Vcl
+{
+	public struct TRect
+	{
+		public int Left;
+		public int Top;
+		public int Right;
+		public int Bottom;
+	}
+}
