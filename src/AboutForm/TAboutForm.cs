@@ -29,7 +29,7 @@ namespace AboutForm
             this.OK_Button.Location = new System.Drawing.Point(140, 88);
             this.OK_Button.Size = new System.Drawing.Size(80, 28);
             this.OK_Button.Text = "OK";
-            this.ClientSize = new System.Drawing.Size(360, 128);
+            this.ClientSize = new System.Drawing.Size(360, 148);
             this.Controls.Add(this.NameLabel);
             this.Controls.Add(this.OK_Button);
             this.AcceptButton = this.OK_Button;

@@ -86,7 +86,7 @@ namespace FuelDefMainForm
             this.CloseButton.Location = new System.Drawing.Point(340, 262);
             this.CloseButton.Size = new System.Drawing.Size(110, 30);
             this.Controls.Add(this.CloseButton);
-            this.ClientSize = new System.Drawing.Size(460, 300);
+            this.ClientSize = new System.Drawing.Size(460, 320);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.AcceptButton = this.AddButton;

@@ -35,7 +35,7 @@ namespace MustValidateForm
             this.Cancel_Button.Location = new System.Drawing.Point(284, 88);
             this.Cancel_Button.Size = new System.Drawing.Size(100, 30);
             this.Cancel_Button.Text = "&abbrechen";
-            this.ClientSize = new System.Drawing.Size(400, 132);
+            this.ClientSize = new System.Drawing.Size(400, 152);
             this.Controls.Add(this.InfoLabel);
             this.Controls.Add(this.OK_Button);
             this.Controls.Add(this.Cancel_Button);

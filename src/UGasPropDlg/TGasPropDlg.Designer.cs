@@ -79,7 +79,7 @@ namespace UGasPropDlg
 			AddLabel(Text, 16, Y);
 			NumericUpDown Item = new NumericUpDown();
 			Item.Maximum = 1500;
-			Item.Location = new System.Drawing.Point(130, Y);
+			Item.Location = new System.Drawing.Point(150, Y);
 			Item.Size = new System.Drawing.Size(80, 20);
 			Item.ValueChanged += new System.EventHandler(this.TemperatureInInput_ValueChanged);
 			Item.Validated += new System.EventHandler(this.TemperatureInInput_Validated);
@@ -141,7 +141,7 @@ namespace UGasPropDlg
 			this.Cancel_Button.Location = new System.Drawing.Point(420, 296);
 			this.Cancel_Button.Click += new System.EventHandler(this.Cancel_Button_Click);
 			this.Controls.Add(this.Cancel_Button);
-			this.ClientSize = new System.Drawing.Size(540, 336);
+			this.ClientSize = new System.Drawing.Size(540, 356);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.KeyPreview = true;

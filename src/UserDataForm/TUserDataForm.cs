@@ -75,7 +75,7 @@ namespace UserDataForm
             this.Controls.Add(this.OK_Button);
             this.Controls.Add(this.Cancel_Button);
             this.CancelButton = this.Cancel_Button;
-            this.ClientSize = new System.Drawing.Size(416, 432);
+            this.ClientSize = new System.Drawing.Size(416, 452);
             this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
