@@ -16,7 +16,10 @@ namespace dalvaLor.Tests
     {
         public static T Get<T>(object o, string name)
         {
-            return (T) o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+            Type type = o.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (T) type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
         public static object Call(object o, string name, params object[] args)
@@ -31,15 +34,18 @@ namespace dalvaLor.Tests
         public static void Answer(Action start, params (string form, Action<Form> answer)[] answers)
         {
             int next = 0;
-            Form answered = null;
+            System.Collections.Generic.List<Form> answered = new System.Collections.Generic.List<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != answered);
-                if (next < answers.Length && form != null && form.GetType().Name == answers[next].form)
+                Form form = next < answers.Length ? Application.OpenForms.Cast<Form>().FirstOrDefault(
+                    f => f.Visible && f.GetType().Name == answers[next].form && !answered.Contains(f)) : null;
+                if (form != null)
                 {
-                    answered = form;
-                    answers[next++].answer(form);
+                    answered.Add(form);
+                    // Answered after the tick, so that a dialog the answer opens gets ticks too.
+                    Action<Form> answer = answers[next++].answer;
+                    form.BeginInvoke(new Action(() => answer(form)));
                 }
             };
             timer.Start();

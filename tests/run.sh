@@ -8,7 +8,7 @@ bash stubs/printer.sh
 dotnet build tests/dalvaLor.Tests.csproj -v q -nologo
 cd tests/bin/Debug/net48
 set +e
-LANG=de_DE.UTF-8 xvfb-run -a mono xunit.console.exe dalvaLor.Tests.dll -xml results.xml
+LANG=de_DE.UTF-8 xvfb-run -a mono xunit.console.exe dalvaLor.Tests.dll -noappdomain -xml results.xml
 status=$?
 set -e
 python3 - <<'PY'
