@@ -211,7 +211,7 @@ namespace C1.Win.C1FlexGrid
 
 		public bool AllowDelete;
 		public AllowSortingEnum AllowSorting;
-		public bool AutoResize;
+		public bool AutoResize = true;
 		public string ColumnInfo;
 		public bool ExtendLastCol;
 		public FocusRectEnum FocusRect;
@@ -297,7 +297,7 @@ namespace C1.Win.C1FlexGrid
 				{
 					foreach (DataColumn dataColumn in _table.Columns)
 					{
-						Cols.Items.Add(new Column(this, Cols.Count, dataColumn.ColumnName, DataColWidth));
+						Cols.Items.Add(new Column(this, Cols.Count, dataColumn.ColumnName, AutoResize ? FittingWidth(dataColumn) : DataColWidth));
 					}
 					_table.DefaultView.ListChanged += TableListChanged;
 				}
@@ -307,6 +307,19 @@ namespace C1.Win.C1FlexGrid
 					AfterDataRefresh(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
 				}
 			}
+		}
+
+		/// <summary>
+		/// With AutoResize a bound column is as wide as its widest entry.
+		/// </summary>
+		private int FittingWidth(DataColumn dataColumn)
+		{
+			int width = TextRenderer.MeasureText(dataColumn.ColumnName, Font).Width;
+			foreach (DataRow row in _table.Rows)
+			{
+				width = Math.Max(width, TextRenderer.MeasureText(Convert.ToString(row[dataColumn]), Font).Width);
+			}
+			return width + 12;
 		}
 
 		/// <summary>
