@@ -56,7 +56,10 @@ namespace dalvaLor.Tests
             }
         }
 
-        private static void AwaitReply(Form transfer)
+        /// <summary>
+        /// Waits for the server's answer, returns the text the transfer window shows, and closes it.
+        /// </summary>
+        private static string AwaitReply(Form transfer)
         {
             Button ok = Ui.Get<Button>(transfer, "OK_Button");
             for (int i = 0; i < 300 && !ok.Visible; i++)
@@ -65,6 +68,9 @@ namespace dalvaLor.Tests
                 Thread.Sleep(50);
             }
             Assert.True(ok.Visible);
+            string text = Ui.Get<RichTextBox>(transfer, "RichTextBox1").Text;
+            ok.PerformClick();
+            return text;
         }
 
         [Fact]
@@ -141,12 +147,7 @@ namespace dalvaLor.Tests
                     Ui.Get<Button>(f, "OK_Button").PerformClick();
                 }),
                 ("TNewUserValidationForm", f => Ui.Get<Button>(f, "Button1").PerformClick()),
-                ("TDataTransferForm", f =>
-                {
-                    AwaitReply(f);
-                    text = Ui.Get<RichTextBox>(f, "RichTextBox1").Text;
-                    Ui.Get<Button>(f, "OK_Button").PerformClick();
-                })));
+                ("TDataTransferForm", f => text = AwaitReply(f))));
             Assert.Contains("Demo-Version", text);
             string[] lines = File.ReadAllLines(Path.ChangeExtension(Application.ExecutablePath, "lci"), System.Text.Encoding.Default);
             Assert.Equal(13, lines.Length);
@@ -194,12 +195,7 @@ namespace dalvaLor.Tests
             string text = null;
             WithServer(() => Ui.Answer(() => new LicClientMain.TLicCLientMain().ShowDialog(),
                 ("TLicValidationForm", f => Ui.Get<Button>(f, "OK_Button").PerformClick()),
-                ("TDataTransferForm", f =>
-                {
-                    AwaitReply(f);
-                    text = Ui.Get<RichTextBox>(f, "RichTextBox1").Text;
-                    Ui.Get<Button>(f, "OK_Button").PerformClick();
-                })));
+                ("TDataTransferForm", f => text = AwaitReply(f))));
             Assert.Contains("abgelaufen", text);
         }
     }
