@@ -114,7 +114,7 @@ namespace C1.Win.C1FlexGrid
 		public string ComboList
 		{
 			get { return _comboList; }
-			set { _comboList = value; _grid.ShowColumn(_index); }
+			set { _comboList = value; }
 		}
 
 		public TextAlignEnum TextAlign
@@ -401,7 +401,6 @@ namespace C1.Win.C1FlexGrid
 		private static DataGridViewColumn NewViewColumn(Column column)
 		{
 			DataGridViewColumn viewColumn = new DataGridViewTextBoxColumn();
-			viewColumn.Tag = column.ComboList;
 			viewColumn.HeaderText = column.Caption;
 			viewColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
 			viewColumn.ValueType = typeof(string);
@@ -429,7 +428,7 @@ namespace C1.Win.C1FlexGrid
 		}
 
 		/// <summary>
-		/// Brings a column's width, combo list and alignment onto the view.
+		/// Brings a column's width and alignment onto the view.
 		/// </summary>
 		internal void ShowColumn(int col)
 		{
@@ -441,11 +440,6 @@ namespace C1.Win.C1FlexGrid
 				return;
 			}
 			DataGridViewColumn viewColumn = _view.Columns[col - 1];
-			if ((string) viewColumn.Tag != column.ComboList)
-			{
-				BuildView();
-				return;
-			}
 			viewColumn.Visible = column.Width > 0;
 			viewColumn.Width = Math.Max(column.Width, 2);
 			viewColumn.DefaultCellStyle.Alignment = column.TextAlign == TextAlignEnum.RightCenter ?
