@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
@@ -6,6 +8,8 @@ using System.Windows.Forms;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
+using elementareVerbrennung;
+using SyleDorFCompRes;
 using SyleDorInputs;
 using SyleDorMainForm;
 using UGasPropDlg;
@@ -140,13 +144,34 @@ namespace dalvaLor.Tests
         public void ResultShowsThePrintDialogForTheFullTable()
         {
             TEVerbMainForm form = Complete();
+            C1FlexGrid fuels = Ui.Get<C1FlexGrid>(form, "FGFuelFrac");
+            Edit(form, "FGFuelFrac", 1, 2, "60");
+            Ui.Call(form, "FGFuelFrac_BeforeSelChange", fuels, Range(2));
+            Ui.Call(form, "FGFuelFrac_AfterSelChange", fuels, Range(2));
+            Edit(form, "FGFuelFrac", 2, 3, "120");
+            Edit(form, "MixtureGrid", 1, 1, "Wasserstoff");
+            Edit(form, "MixtureGrid", 1, 2, "1000");
+            Ui.Get<NumericUpDown>(form, "ExcessAir").Value = 5;
             Ui.Answer(() => Ui.Call(form, "ResultButton_Click", form, EventArgs.Empty),
                 ("DialogForm", d => d.DialogResult = DialogResult.Cancel));
             C1FlexGrid result = Ui.Get<C1FlexGrid>(form, "PrintResult");
             DataTable table = (DataTable) result.DataSource;
-            Assert.Equal(new[] { "Beschreibung", "Brennstoff 0", "Gemisch" }, new[] { table.Columns[0].ColumnName, table.Columns[1].ColumnName, table.Columns[2].ColumnName });
+            Assert.Equal(new[] { "Beschreibung", "Brennstoff 0", "Brennstoff 1", "Gemisch" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(30.0, Convert.ToDouble(result[1, 2]), 3);
             Assert.Equal(0, result.Cols[0].Width);
+            // Energy shares as typed; mass shares by Hu of the mixture 1 / (0.6/30 + 0.4/120) = 300/7 MJ/kg.
+            Func<string, DataRow[]> rows = name => table.Select("Beschreibung = '" + name + "'");
+            double[][] shares = { new[] { 60, 40, 100.0 }, new[] { 600 / 7.0, 100 / 7.0, 100 } };
+            ArrayList results = Ui.Get<CEVerbInputs>(form, "eVInp").calculateResults(Ui.Get<CElementareVerbrennung>(form, "eV"));
+            for (int j = 0; j < 3; j++)
+            {
+                CVerbFCompRes r = (CVerbFCompRes) results[j];
+                Assert.Equal(shares[0][j], Convert.ToDouble(rows("Energie/Anteil [%]")[0][j + 1]), 4);
+                Assert.Equal(shares[1][j], Convert.ToDouble(rows("Masse-Anteil [%]")[0][j + 1]), 4);
+                // Air at n=1.05 dry, then at n=1 humid.
+                Assert.Equal(r.uLTg, Convert.ToDouble(rows("Luftbedarf ")[1][j + 1]), 4);
+                Assert.Equal(r.uLog, Convert.ToDouble(rows("Luftbedarf ")[2][j + 1]), 4);
+            }
             Close(form);
         }
 

@@ -105,7 +105,7 @@ namespace ResultTable
             {
                 ecr = (CVerbFCompRes)aAr[j];
                 // The fraction is scaled to percent, e.g. 0.35 becomes 35.0000.
-                fVal = Convert.ToDouble(ecr.yK)*100;
+                fVal = Convert.ToDouble(ecr.uGe)*100;
                 dr[ecr.Name.ToString()]=fVal.ToString("0.0000");
             }
             // die Zeile wird in die Datentabelle eingefügt
@@ -118,7 +118,7 @@ namespace ResultTable
             for (j = 0;j<aAr.Count;j++)
             {
                 ecr = (CVerbFCompRes)aAr[j];
-                fVal = Convert.ToDouble(ecr.uGe)*100;
+                fVal = Convert.ToDouble(ecr.yK)*100;
                 dr[ecr.Name.ToString()]=fVal.ToString("0.0000");
             }
             // die Zeile wird in die Datentabelle eingefügt
@@ -317,7 +317,7 @@ namespace ResultTable
             for (j = 0;j<aAr.Count;j++)
             {
                 ecr = (CVerbFCompRes)aAr[j];
-                dr[ ecr.Name.ToString() ]=ecr.uLog.ToString("0.0000");
+                dr[ ecr.Name.ToString() ]=ecr.uLTg.ToString("0.0000");
             }
             _dt.Rows.Add(dr);
 
@@ -427,7 +427,7 @@ namespace ResultTable
             for (j = 0;j<aAr.Count;j++)
             {
                 ecr = (CVerbFCompRes)aAr[j];
-                dr[ ecr.Name.ToString() ]=ecr.uLTg.ToString("0.0000");
+                dr[ ecr.Name.ToString() ]=ecr.uLog.ToString("0.0000");
             }
             _dt.Rows.Add(dr);
 

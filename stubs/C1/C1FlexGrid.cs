@@ -694,6 +694,7 @@ namespace C1.Win.C1FlexGrid
 			if ((flags & PrintGridFlags.ShowPreviewDialog) != 0)
 			{
 				PrintParameters.PrintPreviewDialog.Document = document;
+				document.PrintController = new StandardPrintController();
 				PrintParameters.PrintPreviewDialog.ShowDialog();
 			}
 			else
@@ -746,7 +747,7 @@ namespace C1.Win.C1FlexGrid
 				if (Cols[col].Width > 0)
 				{
 					RectangleF cell = new RectangleF(x, y, Cols[col].Width, LineHeight);
-					StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
+					StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
 					format.LineAlignment = StringAlignment.Center;
 					format.Alignment = Cols[col].TextAlign == TextAlignEnum.RightCenter && row > 0 ? StringAlignment.Far : StringAlignment.Near;
 					graphics.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
@@ -766,7 +767,7 @@ namespace C1.Win.C1FlexGrid
 			StringAlignment[] alignments = { StringAlignment.Near, StringAlignment.Center, StringAlignment.Far };
 			for (int i = 0; i < parts.Length && i < alignments.Length; i++)
 			{
-				StringFormat format = new StringFormat();
+				StringFormat format = new StringFormat(StringFormatFlags.NoClip);
 				format.Alignment = alignments[i];
 				graphics.DrawString(parts[i], font, Brushes.Black, new RectangleF(bounds.Left, y, bounds.Width, 2 * font.GetHeight(100)), format);
 			}
