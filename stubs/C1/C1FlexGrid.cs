@@ -673,6 +673,13 @@ namespace C1.Win.C1FlexGrid
 			document.PrintPage += delegate(object sender, PrintPageEventArgs e)
 			{
 				page++;
+				if (!document.PrintController.IsPreview)
+				{
+					// Mono's printer graphics place and size text in points whatever the page unit,
+					// lines in the page unit: points scaled by 0.72 are hundredths of an inch for both.
+					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.ScaleTransform(0.72f, 0.72f);
+				}
 				nextRow = PrintPage(e.Graphics, e.MarginBounds, nextRow, page, PageCount(e.MarginBounds));
 				e.HasMorePages = nextRow <= DataRowCount;
 			};
