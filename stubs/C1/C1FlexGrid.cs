@@ -677,7 +677,9 @@ namespace C1.Win.C1FlexGrid
 				{
 					// Mono's printer graphics place and size text in points whatever the page unit,
 					// lines in the page unit: points scaled by 0.72 are hundredths of an inch for both.
+					// The graphics are kept across pages, so the scale of the page before is reset first.
 					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.ResetTransform();
 					e.Graphics.ScaleTransform(0.72f, 0.72f);
 				}
 				nextRow = PrintPage(e.Graphics, e.MarginBounds, nextRow, page, PageCount(e.MarginBounds));
