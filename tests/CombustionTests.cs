@@ -58,6 +58,18 @@ namespace dalvaLor.Tests
         }
 
         [Fact]
+        public void PartResultIsOfItsOwnMassShare()
+        {
+            Ui.ClearFiles();
+            SyleDorElementDescrBase.CVerbElementDescrBase carbon = new CElementareVerbrennung().getElementByName("Kohlenstoff");
+            SyleDorElementRslt.CEVerbElementRslt part = new SyleDorElementRslt.CEVerbElementRslt(carbon, 0, 20, 0.01, 100, 0.75);
+            // Flue gas = humid air + the part's 0.75 kg; shares of the part's own CO2.
+            Assert.Equal(part.uL + 0.75, part.uG, 2);
+            Assert.Equal(0.75 * 3.664 / part.uGT, part.XCO2T, 4);
+            Assert.Equal(0.75 * 3.664 / part.uG, part.XCO2, 4);
+        }
+
+        [Fact]
         public void PartNotInTheCatalogueIsLeftOut()
         {
             Ui.ClearFiles();
@@ -65,6 +77,18 @@ namespace dalvaLor.Tests
             CVerbFCompRes fuel = (CVerbFCompRes) inputs.calculateResults(new CElementareVerbrennung())[0];
             Assert.Equal(3.664, fuel.uCO2g, 6);
             Assert.Null(inputs[0][2]);
+        }
+
+        [Fact]
+        public void DeletedPartIsLeftOutOfTheSum()
+        {
+            FuelComposition.CFuelComposition fuel = new FuelComposition.CFuelComposition();
+            fuel.FuelTbl.Rows.Add("Kohlenstoff", 750.0);
+            fuel.FuelTbl.Rows.Add("Wasserstoff", 250.0);
+            fuel.FuelTbl.AcceptChanges();
+            fuel.FuelTbl.Rows[0].Delete();
+            Assert.Equal(250.0, fuel.FracSum);
+            Assert.Equal(1, fuel.FuelTbl.Rows.Count);
         }
 
         [Fact]

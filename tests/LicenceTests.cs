@@ -140,7 +140,8 @@ namespace dalvaLor.Tests
         {
             Ui.ClearFiles();
             string text = null;
-            WithServer(() => Ui.Answer(() => new LicClientMain.TLicCLientMain().ShowDialog(),
+            DialogResult result = DialogResult.None;
+            WithServer(() => Ui.Answer(() => result = new LicClientMain.TLicCLientMain().ShowDialog(),
                 ("TUserDataForm", f =>
                 {
                     Ui.Get<TextBox[]>(f, "Inputs")[1].Text = "Muster";
@@ -149,6 +150,7 @@ namespace dalvaLor.Tests
                 ("TNewUserValidationForm", f => Ui.Get<Button>(f, "Button1").PerformClick()),
                 ("TDataTransferForm", f => text = AwaitReply(f))));
             Assert.Contains("Demo-Version", text);
+            Assert.Equal(DialogResult.OK, result);
             string[] lines = File.ReadAllLines(Path.ChangeExtension(Application.ExecutablePath, "lci"), System.Text.Encoding.Default);
             Assert.Equal(13, lines.Length);
             Assert.Equal("TA_Demo", lines[11]);
@@ -156,6 +158,26 @@ namespace dalvaLor.Tests
             TClientInfo.loadFromFile(TClientInfo.TClientInfoClass.Instance, ref back);
             ArrayList ar = Decrypted(back);
             Assert.Equal("Muster", ar[16]);
+            Assert.False(back.isRunAllowed(ar));
+        }
+
+        [Fact]
+        public void UnreachableServerIsReportedAndTheRecordKept()
+        {
+            Ui.ClearFiles();
+            Ui.Answer(() => new LicClientMain.TLicCLientMain().ShowDialog(),
+                ("TUserDataForm", f =>
+                {
+                    Ui.Get<TextBox[]>(f, "Inputs")[1].Text = "Muster";
+                    Ui.Get<Button>(f, "OK_Button").PerformClick();
+                }),
+                ("TNewUserValidationForm", f => Ui.Get<Button>(f, "Button1").PerformClick()),
+                ("MessageBoxForm", m => m.Close()),
+                ("TDataTransferForm", f => AwaitReply(f)));
+            TClientInfo back = null;
+            TClientInfo.loadFromFile(TClientInfo.TClientInfoClass.Instance, ref back);
+            ArrayList ar = Decrypted(back);
+            Assert.Equal(TTransActionState.TA_New, back.getState(ar));
             Assert.False(back.isRunAllowed(ar));
         }
 

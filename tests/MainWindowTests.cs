@@ -105,6 +105,11 @@ namespace dalvaLor.Tests
             Ui.Call(form, "FGFuelFrac_AfterSelChange", grid, Range(2));
             Assert.Equal(40.0, grid[2, 2]);
             Assert.StartsWith("Brennstoff 1", Ui.Get<GroupBox>(form, "FractionGrpBox").Text);
+            CEVerbInputs inputs = Ui.Get<CEVerbInputs>(form, "eVInp");
+            Assert.Equal("Brennstoff 1", inputs.SelFuelName);
+            // At 100 % no fuel is added, and an index past the fuels keeps the selection.
+            inputs.SelFuelIdx = 3;
+            Assert.Equal("Brennstoff 1", inputs.SelFuelName);
             Assert.Equal(Text(form, "HuIncomleteText"), Text(form, "Fuelstatus"));
             Application.DoEvents();
             grid.Select(2, 1);
@@ -254,13 +259,14 @@ namespace dalvaLor.Tests
         }
 
         [Fact]
-        public void SO3FromVolumeSharesCountsInTheDensity()
+        public void SO3FromVolumeSharesCountsInDensityAndMolarMass()
         {
             UGaspropLib.TGasProp gas = new UGaspropLib.TGasProp();
             double[] mass = new double[7], volume = { 0, 0.79, 0, 0, 0, 0, 0.21 };
             double low = 0, high = 100;
             gas.Gasproperties(ref mass, ref volume, ref low, ref high);
             Assert.Equal(1.744, gas.RRho, 2);
+            Assert.Equal(gas.RXp[1] * 28 + gas.RXp[6] * 80, gas.RMolMass, 6);
         }
 
         [Fact]
@@ -277,6 +283,15 @@ namespace dalvaLor.Tests
             Ui.Answer(() => Ui.Call(form, "CmdFileOpen_Click", form, new ClickEventArgs()),
                 ("DialogForm", d => Choose(Ui.Get<FileDialog>(form, "OpenFileDialog1"), file)));
             Assert.Equal(30.0, Ui.Get<C1FlexGrid>(form, "FGFuelFrac")[1, 3]);
+            // A file that holds no inputs leaves the inputs as they are.
+            File.WriteAllText(file + ".txt", "keine Eingaben");
+            Ui.Answer(() => Ui.Call(form, "CmdFileOpen_Click", form, new ClickEventArgs()),
+                ("DialogForm", d => Choose(Ui.Get<FileDialog>(form, "OpenFileDialog1"), file + ".txt")));
+            Assert.Equal(30.0, Ui.Get<C1FlexGrid>(form, "FGFuelFrac")[1, 3]);
+            // A file that can't be written is reported.
+            Ui.Get<CEVerbInputs>(form, "eVInp").FileName = Path.Combine(file + ".txt", "x.evd");
+            Ui.Answer(() => Ui.Call(form, "CmdFileSave_Click", form, new ClickEventArgs()),
+                ("MessageBoxForm", m => m.Close()));
             Ui.ClearFiles();
             form.isDemo = true;
             form.Close();

@@ -14,6 +14,14 @@ namespace dalvaLor.Tests
         }
 
         [Fact]
+        public void NullTerminatedToStrEndsAtTheTerminatorOrTheCount()
+        {
+            char[] a = { 'a', '\0', 'c', 'd', 'e', '\0', 'f' };
+            Assert.Equal("cde", Borland.Delphi.Units.System.NullTerminatedToStr(a, 2, 5));
+            Assert.Equal("cd", Borland.Delphi.Units.System.NullTerminatedToStr(a, 2, 2));
+        }
+
+        [Fact]
         public void InheritsFromFindsTheNumericEditsAmongControls()
         {
             Borland.Delphi.TClass edit = Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle);

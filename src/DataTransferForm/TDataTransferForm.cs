@@ -226,12 +226,12 @@ namespace DataTransferForm
 			// The list is decrypted before the user lines and checksum are written in, and
 			// encrypted again before sending.
 			_ClientInfo.decrypt(ref _inputs);
-			// With 14 slots this copies 13 entries into positions 15 to 27; with no data the count
-			// is -1 and nothing is copied.
+			// With 14 slots this copies 13 entries into positions 15 to 27, a line missing from the
+			// file as an empty string; with no data the count is -1 and nothing is copied.
 			int inputCount = (_Inputs != null ? _Inputs.Length : 0) - 1;
 			for (int i = 0; i < inputCount; i++)
 			{
-				_inputs[15 + i] = _Inputs[i].ToString();
+				_inputs[15 + i] = _Inputs[i] ?? "";
 			}
 			if (_bIsNew)
 			{
@@ -255,6 +255,8 @@ namespace DataTransferForm
 			}
 			catch (System.Exception e)
 			{
+				// No reply will come, so only Timer2 runs on, to offer Cancel.
+				Timer1.Stop();
 				System.Windows.Forms.MessageBox.Show("Fehler beim Senden der Anfrage :" + e.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 			return result;
@@ -272,7 +274,17 @@ namespace DataTransferForm
 				StatusBar1.Visible = true;
 				ProgressBar1.Increment(100);
 				System.Collections.ArrayList _outputs = new System.Collections.ArrayList();
-				object[] response = _LicManag.EndgetLic(_IAR);
+				object[] response;
+				try
+				{
+					response = _LicManag.EndgetLic(_IAR);
+				}
+				catch (System.Exception ex)
+				{
+					// No answer (e.g. the server is unreachable): the stored record stays as it was.
+					System.Windows.Forms.MessageBox.Show("Fehler beim Empfangen der Antwort :" + ex.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+					return;
+				}
 				if (response != null)
 				{
 					for (int i = 0; i < response.Length; i++)
@@ -324,8 +336,7 @@ namespace DataTransferForm
 			_ClientInfo = CI;
 			_bIsNew = IsNew;
 			startDataTransfer();
-			ShowDialog(Parent);
-			System.Windows.Forms.DialogResult e = default(System.Windows.Forms.DialogResult);
+			System.Windows.Forms.DialogResult e = ShowDialog(Parent);
 			return e;
 		}
 	}

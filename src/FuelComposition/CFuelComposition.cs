@@ -45,9 +45,9 @@ namespace FuelComposition
 		/// </summary>
 		public CVerbElementDescrBase getComponent(int Idx)
 		{
-			// Idx is 1-based: Idx 1 maps to list slot 0. Only the upper bound is checked, so Idx 0
-			// or below reaches the list with a negative index.
-			if (Idx - 1 < _aFBDsc.Count)
+			// Idx is 1-based: Idx 1 maps to list slot 0. Idx 0 or below, like one past the list,
+			// gives null.
+			if (Idx > 0 && Idx - 1 < _aFBDsc.Count)
 			{
 				return (CVerbElementDescrBase)_aFBDsc[Idx - 1];
 			}
@@ -61,7 +61,8 @@ namespace FuelComposition
 		public double get_FractionSum()
 		{
 			double num = 0.0;
-			foreach (DataRow row in _dT.Rows)
+			// A copy of the rows is walked, so a deleted row can be removed from the table on the way.
+			foreach (DataRow row in new ArrayList(_dT.Rows))
 			{
 				DataRow dataRow = row;
 				try
@@ -77,9 +78,6 @@ namespace FuelComposition
 					}
 					else
 					{
-						// Removing the current row while iterating Rows changes the collection
-						// under the foreach; any resulting exception is swallowed by the catch
-						// below.
 						_dT.Rows.Remove(dataRow);
 					}
 				}
@@ -192,10 +190,10 @@ namespace FuelComposition
 						{
 							// g/kg becomes a mass fraction: 120 g/kg gives 0.12.
 							double fraction = Convert.ToDouble(_dT.Rows[i]["Masse-Anteil [ g/kg]"]) / 1000.0;
-							// The descriptor is added before the result is built, so if the
-							// constructor throws, _aFBDsc holds one entry more than _aFRDsc.
-							_aFBDsc.Add(cVerbElementDescrBase);
+							// The result is built before either list is added to, so if the
+							// constructor throws, _aFBDsc and _aFRDsc stay the same length.
 							CEVerbElementRslt value = new CEVerbElementRslt(cVerbElementDescrBase, AschFrac, ExceAir, humidity, PFrac, fraction);
+							_aFBDsc.Add(cVerbElementDescrBase);
 							_aFRDsc.Add(value);
 						}
 						catch (Exception ex3)

@@ -207,7 +207,7 @@ namespace ResultForm
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
 				for (int j = 0; j < fuelTbl.Rows.Count; j++)
 				{
-					if (fuelTbl.Rows[j]["Bezeichner"] != null)
+					if (fuelTbl.Rows[j]["Bezeichner"] != DBNull.Value)
 					{
 						try
 						{

@@ -148,7 +148,7 @@ namespace ResultTable
                 {
                     // dieser Bezeichner wir verwendet, wenn das Feld nicht leer ist,
                     // wird die Zeile in die Datentabelle eingeordnet
-                    if (dtFuel.Rows[inCols]["Bezeichner"] != null)
+                    if (dtFuel.Rows[inCols]["Bezeichner"] != DBNull.Value)
                     {
                         try
                         {

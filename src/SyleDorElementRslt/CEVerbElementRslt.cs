@@ -129,7 +129,8 @@ namespace SyleDorElementRslt
             // The water grows by the moisture of the surplus air, in proportion to (e - 1).
             _uH2O = _uH2Oo + (e - 1) * _uH2OLo;
             _uG = _uGoT + _uH2O;
-            _uG = _uL + (1 - _AshContent);
+            // The wet flue gas is the dry flue gas at the actual air ratio plus all its water.
+            _uG = _uGT + _uH2O;
             // The shares are computed only when both totals are non-zero, so a zero fuel quantity
             // or an empty description never divides by zero. In that case all X fields stay at
             // their default of 0.
@@ -137,13 +138,13 @@ namespace SyleDorElementRslt
             {
                 // The fields ending in T are shares in the dry flue gas total _uGT. The ones
                 // without T below use the wet total _uG.
-                _XCO2T = cE.uCO2 / _uGT;
-                _XSO2T = cE.uSO2 / _uGT;
+                _XCO2T = _uCo2 / _uGT;
+                _XSO2T = _uSO2 / _uGT;
                 _XO2T = _uO2G / _uGT;
                 _XN2T = _uN2 / _uGT;
                 _XH2OT = _uH2O / _uGT;
-                _XCO2 = cE.uCO2 / _uG;
-                _XSO2 = cE.uSO2 / _uG;
+                _XCO2 = _uCo2 / _uG;
+                _XSO2 = _uSO2 / _uG;
                 _XO2 = _uO2G / _uG;
                 _XN2 = _uN2 / _uG;
                 _XH2O = _uH2O / _uG;

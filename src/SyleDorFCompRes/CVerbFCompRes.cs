@@ -136,9 +136,8 @@ namespace SyleDorFCompRes
 			result = (cEInp.Count == cRCalc.Count);
 			if (result)
 			{
-				// Most fields are reset here, but _XmSO2Tg, _XmCO2g, _XmSO2g, _XmH2Og, _Phig and
-				// _uNg are not. Where their guarded blocks below are skipped, they keep the values
-				// from an earlier call.
+				// Most fields are reset here, but _uNg is not, so it keeps the value from an earlier
+				// call.
 				this._n_Air = nAir;
 				this._uGe = uGe;
 				this._yK = yK;
@@ -165,6 +164,11 @@ namespace SyleDorFCompRes
 				this._uH2Og = 0.0;
 				this._uGg = 0.0;
 				this._XmCO2Tg = 0.0;
+				this._XmSO2Tg = 0.0;
+				this._XmCO2g = 0.0;
+				this._XmSO2g = 0.0;
+				this._XmH2Og = 0.0;
+				this._Phig = 0.0;
 				this._SigmaMg = 0.0;
 				this._Name = aName;
 				this._Hu = aHu;
@@ -263,7 +267,7 @@ namespace SyleDorFCompRes
 						this._SigmaMg = CheckFinite(this._SigmaMg + cElRes.yK*cElInp.SigmaM*cElInp.uCO2 / this._uCO2g);
 					}
 				}
-				// _Phig is left unchanged when _uLoTg is zero.
+				// _Phig keeps the 0.0 it was reset to when _uLoTg is zero.
 				if (this._uLoTg != 0.0)
 				{
 					// For example, 10.5 / 9.8 is about 1.071.

@@ -34,7 +34,7 @@ namespace SyleDorInputs
 		{
 			get
 			{
-				if (_dT.Rows[SelFuelIdx].RowState == DataRowState.Added) 
+				if (_dT.Rows[SelFuelIdx].RowState != DataRowState.Deleted) 
 					return _dT.Rows[SelFuelIdx]["Bezeichner"].ToString();
 				else 
 					return "";
@@ -142,7 +142,9 @@ namespace SyleDorInputs
 				if ( (_aFuelCmp.Count < value) && 
 					(getTtlFrac()<100)  )
 					NewFuel();
-				_SelFuelIdx=value-1;
+				// An index past the fuels (no fuel added at 100 %) keeps the selection as it was.
+				if (value <= _aFuelCmp.Count)
+					_SelFuelIdx=value-1;
 			}
 		}
 
@@ -249,6 +251,7 @@ namespace SyleDorInputs
 			catch(Exception e)
 			{
 				Borland.Delphi.Units.System.ExceptionObject =e;
+				MessageBox.Show("Fehler beim Speichern :" + e.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Borland.Delphi.Units.System.ExceptionObject=null;
 			}
 
@@ -291,6 +294,8 @@ namespace SyleDorInputs
 					try
 					{
 						BinaryFormatter formatter = new BinaryFormatter();
+						// A file from any path: only the inputs' own types are read from it.
+						formatter.Binder = new TInputsFileBinder();
 						result= (formatter.Deserialize(fs) as SyleDorInputs.CEVerbInputs);
 					}
 					finally
@@ -529,6 +534,34 @@ namespace SyleDorInputs
 
 
 	#endregion
+
+		/// <summary>
+		/// Binds only the types an inputs file holds: this program's own, ArrayList, DataTable and
+		/// Version.
+		/// </summary>
+		private sealed class TInputsFileBinder : System.Runtime.Serialization.SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if (typeof(CEVerbInputs).Assembly.GetType(typeName) != null)
+				{
+					return typeof(CEVerbInputs).Assembly.GetType(typeName);
+				}
+				if (typeName == typeof(ArrayList).FullName)
+				{
+					return typeof(ArrayList);
+				}
+				if (typeName == typeof(DataTable).FullName)
+				{
+					return typeof(DataTable);
+				}
+				if (typeName == typeof(Version).FullName)
+				{
+					return typeof(Version);
+				}
+				throw new System.Runtime.Serialization.SerializationException("Unexpected type in inputs file: " + typeName);
+			}
+		}
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]

@@ -1296,8 +1296,12 @@ namespace SyleDorMainForm
             {
                 eVInp.FileName = OpenFileDialog1.FileName;
                 // LoadFromFile returns a new object, so both grids must be rebound to its tables.
-                // Otherwise they keep editing the old inputs.
-                eVInp = eVInp.LoadFromFile(eVInp.FileName);
+                // Otherwise they keep editing the old inputs. A file it cannot read gives null, and
+                // the current inputs stay.
+                SyleDorInputs.CEVerbInputs loaded = eVInp.LoadFromFile(eVInp.FileName);
+                if (loaded == null)
+                    return;
+                eVInp = loaded;
                 this.FGFuelFrac.DataSource = eVInp.dT;
                 this.MixtureGrid.DataSource = eVInp[0].FuelTbl;
                 this.MixtureGrid.Cols[1].ComboList = eV.getNames();
@@ -1455,12 +1459,13 @@ namespace SyleDorMainForm
             int row;
             DataTable tbl = (DataTable)this.MixtureGrid.DataSource;
             // Walks from the last row down, so deleting a row never shifts a row that is still to
-            // be visited. Any row with an empty name or value is dropped.
+            // be visited. Any row with an empty name or value is dropped; a row deleted before is
+            // passed over.
             row = tbl.Rows.Count - 1;
             while (row != -1)
             {
                 DataRow dRow = tbl.Rows[row];
-                if ((dRow[0].ToString() == "") || (dRow[1].ToString() == ""))
+                if (dRow.RowState != DataRowState.Deleted && ((dRow[0].ToString() == "") || (dRow[1].ToString() == "")))
                     tbl.Rows[row].Delete();
                 row--;
             }                        

@@ -62,7 +62,7 @@ namespace UGaspropLib
 
             // Seven entries, one more than the coefficient tables have rows; mol and rho must keep
             // the same order and length.
-            mol = new int[] { 43, 28, 32, 44, 18, 64, 80 };
+            mol = new int[] { 29, 28, 32, 44, 18, 64, 80 };
 
             rho = new double[] { 1.2931, 1.2585, 1.42895, 1.977, 0.804, 2.9267, 3.5718 };
         }

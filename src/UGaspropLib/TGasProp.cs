@@ -344,6 +344,8 @@ namespace UGaspropLib
 					}
 				}
 				
+				_RMolMasseMischung = SumRv;
+				
 				// Dividing by _RRho / Y1 scales the density by 273.15 / (273.15 + T) before it is
 				// used here.
 				_RKinVisc = _RDynVisc * Y1 / _RRho;

@@ -284,7 +284,8 @@ namespace Borland.Delphi.Units
 			return Result;
 		}
 		/// <summary>
-		/// A null or empty array gives 0, and so does an S past the end.
+		/// A null or empty array gives 0, and so does an S past the end. Without a terminator in
+		/// the N characters from S, the length is N.
 		/// </summary>
 		internal static int NullTerminatedLength(char[] A, int S, int N)
 		{
@@ -300,7 +301,8 @@ namespace Borland.Delphi.Units
 					BoundCount = 0;
 				}
 				else {
-					for (int I = S; I <= N - 1; I++) {
+					BoundCount = N;
+					for (int I = S; I <= S + N - 1; I++) {
 						if (A[I] == 0) {
 							BoundCount = I - S;
 							break;
