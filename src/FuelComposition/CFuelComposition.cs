@@ -61,7 +61,8 @@ namespace FuelComposition
 		public double get_FractionSum()
 		{
 			double num = 0.0;
-			// A copy of the rows is walked, so a deleted row can be removed from the table on the way.
+			// A copy of the rows is walked, so a deleted row can be removed from the table on the
+			// way.
 			foreach (DataRow row in new ArrayList(_dT.Rows))
 			{
 				DataRow dataRow = row;
