@@ -128,7 +128,6 @@ namespace SyleDorElementRslt
             _uGT = _uGoT + (e - 1) * _uLoT;
             // The water grows by the moisture of the surplus air, in proportion to (e - 1).
             _uH2O = _uH2Oo + (e - 1) * _uH2OLo;
-            _uG = _uGoT + _uH2O;
             // The wet flue gas is the dry flue gas at the actual air ratio plus all its water.
             _uG = _uGT + _uH2O;
             // The shares are computed only when both totals are non-zero, so a zero fuel quantity

@@ -543,9 +543,10 @@ namespace SyleDorInputs
 		{
 			public override Type BindToType(string assemblyName, string typeName)
 			{
-				if (typeof(CEVerbInputs).Assembly.GetType(typeName) != null)
+				Type own = typeof(CEVerbInputs).Assembly.GetType(typeName);
+				if (own != null)
 				{
-					return typeof(CEVerbInputs).Assembly.GetType(typeName);
+					return own;
 				}
 				if (typeName == typeof(ArrayList).FullName)
 				{
