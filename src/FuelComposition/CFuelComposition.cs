@@ -304,37 +304,37 @@ namespace FuelComposition
         }
 
         [TMethod(4u)]
-        public static TClass ClassParent(ac Self)
+        public static TClass ClassParent(MetaCFuelComposition Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
 
         [TMethod(4u)]
-        public static bool ClassNameIs(ac Self, string Name)
+        public static bool ClassNameIs(MetaCFuelComposition Self, string Name)
         {
             return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         [TMethod(4u)]
-        public static Type ClassInfo(ac Self)
+        public static Type ClassInfo(MetaCFuelComposition Self)
         {
             return TObjectHelper.ClassInfo(Self);
         }
 
         [TMethod(4u)]
-        public static bool InheritsFrom(ac Self, TClass AClass)
+        public static bool InheritsFrom(MetaCFuelComposition Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         [TMethod(4u)]
-        public static MemberInfo MethodAddress(ac Self, string AName)
+        public static MemberInfo MethodAddress(MetaCFuelComposition Self, string AName)
         {
             return TObjectHelper.MethodAddress(Self, AName);
         }
 
         [TMethod(4u)]
-        public static string MethodName(ac Self, MemberInfo ACode)
+        public static string MethodName(MetaCFuelComposition Self, MemberInfo ACode)
         {
             return TObjectHelper.MethodName(Self, ACode);
         }
@@ -345,7 +345,7 @@ namespace FuelComposition
         }
 
         [TMethod(4u)]
-        public static string ClassName(ac Self)
+        public static string ClassName(MetaCFuelComposition Self)
         {
             return TObjectHelper.ClassName(Self);
         }
@@ -369,24 +369,24 @@ namespace FuelComposition
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ac : TClass
+        public class MetaCFuelComposition : TClass
         {
-            public static ac dd;
+            public static MetaCFuelComposition Instance;
 
-            public ac()
+            public MetaCFuelComposition()
             {
                 FInstanceTypeHandle = typeof(CFuelComposition).TypeHandle;
             }
 
-            static ac()
+            static MetaCFuelComposition()
             {
-                dd = new ac();
-                // Forces CFuelComposition's static constructor after the shared dd instance
+                Instance = new MetaCFuelComposition();
+                // Forces CFuelComposition's static constructor after the shared Instance
                 // exists.
                 RuntimeHelpers.RunClassConstructor(typeof(CFuelComposition).TypeHandle);
             }
 
-            public virtual object __n1049ec8bca7661586f504ffd()
+            public virtual object CreateInstance()
             {
                 return new CFuelComposition();
             }

@@ -701,7 +701,7 @@ namespace SyleDorElementRslt
         [CLSCompliant(false), ComVisible(false)]
         public class MetaCEVerbElementRslt : Borland.Delphi.TClass
         {
-            public static MetaCEVerbElementRslt df;
+            public static MetaCEVerbElementRslt Instance;
 
             public MetaCEVerbElementRslt()
             {
@@ -709,12 +709,12 @@ namespace SyleDorElementRslt
             }
 
             /// <summary>
-            /// df is built first, and then this forces the outer class constructor to run, so the
+            /// Instance is built first, and then this forces the outer class constructor to run, so the
             /// unit setup is done before the class reference is used.
             /// </summary>
             static MetaCEVerbElementRslt()
             {
-                df = new MetaCEVerbElementRslt();
+                Instance = new MetaCEVerbElementRslt();
                 RuntimeHelpers.RunClassConstructor(typeof(CEVerbElementRslt).TypeHandle);
             }
 
