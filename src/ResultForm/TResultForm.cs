@@ -39,14 +39,12 @@ namespace ResultForm
 
 			public virtual object CreateInstance(ArrayList aAr, SyleDorInputs.CEVerbInputs eV)
 			{
-				object result = new TResultForm(aAr, eV);
-				return result;
+				return new TResultForm(aAr, eV);
 			}
 
 			public virtual object CreateInstance()
 			{
-				object result = new TResultForm();
-				return result;
+				return new TResultForm();
 			}
 		}
 
@@ -702,8 +700,7 @@ namespace ResultForm
 			_fg.PrintParameters.PrintPreviewDialog.WindowState = FormWindowState.Maximized;
 			_fg.PrintGrid("Results", PrintGridFlags.ShowPreviewDialog);
 			_fg.Cols[0].Width = width;
-			DialogResult result = default(DialogResult);
-			return result;
+			return DialogResult.None;
 		}
 
 		/// <summary>

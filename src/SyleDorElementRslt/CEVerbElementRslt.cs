@@ -155,8 +155,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _AshContent;
-                return e;
+                return _AshContent;
             }
 
             set
@@ -170,8 +169,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _yK;
-                return e;
+                return _yK;
             }
         }
 
@@ -180,8 +178,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XH2OL;
-                return e;
+                return _XH2OL;
             }
 
             set
@@ -195,8 +192,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _n_Air;
-                return e;
+                return _n_Air;
             }
 
             set
@@ -210,8 +206,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uGE;
-                return e;
+                return _uGE;
             }
 
             set
@@ -225,8 +220,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uLT;
-                return e;
+                return _uLT;
             }
 
             set
@@ -240,8 +234,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uLoT;
-                return e;
+                return _uLoT;
             }
 
             set
@@ -255,8 +248,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uL;
-                return e;
+                return _uL;
             }
 
             set
@@ -270,8 +262,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uLo;
-                return e;
+                return _uLo;
             }
 
             set
@@ -285,8 +276,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uO2;
-                return e;
+                return _uO2;
             }
 
             set
@@ -300,8 +290,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uSO2;
-                return e;
+                return _uSO2;
             }
 
             set
@@ -315,8 +304,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uCo2;
-                return e;
+                return _uCo2;
             }
 
             set
@@ -330,8 +318,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uN2;
-                return e;
+                return _uN2;
             }
 
             set
@@ -345,8 +332,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uN2o;
-                return e;
+                return _uN2o;
             }
 
             set
@@ -360,8 +346,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uO2G;
-                return e;
+                return _uO2G;
             }
 
             set
@@ -375,8 +360,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uGT;
-                return e;
+                return _uGT;
             }
 
             set
@@ -390,8 +374,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uGoT;
-                return e;
+                return _uGoT;
             }
 
             set
@@ -405,8 +388,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uG;
-                return e;
+                return _uG;
             }
 
             set
@@ -420,8 +402,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uH2OLo;
-                return e;
+                return _uH2OLo;
             }
         }
 
@@ -430,8 +411,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uH2OL;
-                return e;
+                return _uH2OL;
             }
         }
 
@@ -440,8 +420,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uH2O;
-                return e;
+                return _uH2O;
             }
 
             set
@@ -455,8 +434,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uH2Oo;
-                return e;
+                return _uH2Oo;
             }
 
             set
@@ -470,8 +448,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _uH2OB;
-                return e;
+                return _uH2OB;
             }
 
             set
@@ -485,8 +462,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XCO2T;
-                return e;
+                return _XCO2T;
             }
 
             set
@@ -500,8 +476,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XSO2T;
-                return e;
+                return _XSO2T;
             }
 
             set
@@ -515,8 +490,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XO2T;
-                return e;
+                return _XO2T;
             }
 
             set
@@ -530,8 +504,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XN2T;
-                return e;
+                return _XN2T;
             }
 
             set
@@ -545,8 +518,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XH2OT;
-                return e;
+                return _XH2OT;
             }
 
             set
@@ -560,8 +532,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XCO2;
-                return e;
+                return _XCO2;
             }
 
             set
@@ -575,8 +546,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XSO2;
-                return e;
+                return _XSO2;
             }
 
             set
@@ -590,8 +560,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XO2;
-                return e;
+                return _XO2;
             }
 
             set
@@ -605,8 +574,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XN2;
-                return e;
+                return _XN2;
             }
 
             set
@@ -620,8 +588,7 @@ namespace SyleDorElementRslt
         {
             get
             {
-                double e = _XH2O;
-                return e;
+                return _XH2O;
             }
 
             set
@@ -724,8 +691,7 @@ namespace SyleDorElementRslt
             /// </summary>
             public virtual object CreateInstance(CVerbElementDescrBase cE, double ashC, double ExceAir, double hAir, double uGE, double yK)
             {
-                object e = new CEVerbElementRslt(cE, ashC, ExceAir, hAir, uGE, yK);
-                return e;
+                return new CEVerbElementRslt(cE, ashC, ExceAir, hAir, uGE, yK);
             }
         }
     }

@@ -286,9 +286,7 @@ namespace SyleDorFCompRes
 		public string Name
 		{
 		    get {
-		               string result = default(string);
-		              result = this._Name;
-		              return result;
+		              return this._Name;
 		    }
 		    set {
 		              this._Name = value;
@@ -299,9 +297,7 @@ namespace SyleDorFCompRes
 		public double Hu
 		{
 		    get {
-		               double result = default(double);
-		              result = this._Hu;
-		              return result;
+		              return this._Hu;
 		    }
 		    set {
 		              this._Hu = value;
@@ -312,9 +308,7 @@ namespace SyleDorFCompRes
 		public double yK
 		{
 		    get {
-		               double result = default(double);
-		              result = this._yK;
-		              return result;
+		              return this._yK;
 		    }
 		    set {
 		              this._yK = value;
@@ -325,9 +319,7 @@ namespace SyleDorFCompRes
 		public double uGe
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uGe;
-		              return result;
+		              return this._uGe;
 		    }
 		    set {
 		              this._uGe = value;
@@ -338,9 +330,7 @@ namespace SyleDorFCompRes
 		public double nAir
 		{
 		    get {
-		               double result = default(double);
-		              result = this._n_Air;
-		              return result;
+		              return this._n_Air;
 		    }
 		    set {
 		              this._n_Air = value;
@@ -351,9 +341,7 @@ namespace SyleDorFCompRes
 		public double AshFrac
 		{
 		    get {
-		               double result = default(double);
-		              result = this._AshFrac;
-		              return result;
+		              return this._AshFrac;
 		    }
 		    set {
 		              this._AshFrac = value;
@@ -364,9 +352,7 @@ namespace SyleDorFCompRes
 		public double uLoTg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uLoTg;
-		              return result;
+		              return this._uLoTg;
 		    }
 		    set {
 		              this._uLoTg = value;
@@ -377,9 +363,7 @@ namespace SyleDorFCompRes
 		public double uLog
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uLog;
-		              return result;
+		              return this._uLog;
 		    }
 		    set {
 		              this._uLog = value;
@@ -390,9 +374,7 @@ namespace SyleDorFCompRes
 		public double uLg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uLg;
-		              return result;
+		              return this._uLg;
 		    }
 		    set {
 		              this._uLg = value;
@@ -403,9 +385,7 @@ namespace SyleDorFCompRes
 		public double uCO2g
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uCO2g;
-		              return result;
+		              return this._uCO2g;
 		    }
 		    set {
 		              this._uCO2g = value;
@@ -416,9 +396,7 @@ namespace SyleDorFCompRes
 		public double uSO2g
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uSO2g;
-		              return result;
+		              return this._uSO2g;
 		    }
 		    set {
 		              this._uSO2g = value;
@@ -429,9 +407,7 @@ namespace SyleDorFCompRes
 		public double uN2og
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uN2og;
-		              return result;
+		              return this._uN2og;
 		    }
 		    set {
 		              this._uN2og = value;
@@ -442,9 +418,7 @@ namespace SyleDorFCompRes
 		public double uO2g
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uO2g;
-		              return result;
+		              return this._uO2g;
 		    }
 		    set {
 		              this._uO2g = value;
@@ -455,9 +429,7 @@ namespace SyleDorFCompRes
 		public double uN2g
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uN2g;
-		              return result;
+		              return this._uN2g;
 		    }
 		    set {
 		              this._uN2g = value;
@@ -468,9 +440,7 @@ namespace SyleDorFCompRes
 		public double uGoTg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uGoTg;
-		              return result;
+		              return this._uGoTg;
 		    }
 		    set {
 		              this._uGoTg = value;
@@ -481,9 +451,7 @@ namespace SyleDorFCompRes
 		public double uGTg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uGTg;
-		              return result;
+		              return this._uGTg;
 		    }
 		    set {
 		              this._uGTg = value;
@@ -494,9 +462,7 @@ namespace SyleDorFCompRes
 		public double uO2Gg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uO2Gg;
-		              return result;
+		              return this._uO2Gg;
 		    }
 		    set {
 		              this._uO2Gg = value;
@@ -507,9 +473,7 @@ namespace SyleDorFCompRes
 		public double uGg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uGg;
-		              return result;
+		              return this._uGg;
 		    }
 		    set {
 		              this._uGg = value;
@@ -520,9 +484,7 @@ namespace SyleDorFCompRes
 		public double XmCO2Tg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XmCO2Tg;
-		              return result;
+		              return this._XmCO2Tg;
 		    }
 		    set {
 		              this._XmCO2Tg = value;
@@ -533,9 +495,7 @@ namespace SyleDorFCompRes
 		public double XmSO2Tg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XmSO2Tg;
-		              return result;
+		              return this._XmSO2Tg;
 		    }
 		    set {
 		              this._XmSO2Tg = value;
@@ -546,9 +506,7 @@ namespace SyleDorFCompRes
 		public double XmCO2g
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XmCO2g;
-		              return result;
+		              return this._XmCO2g;
 		    }
 		    set {
 		              this._XmCO2g = value;
@@ -559,9 +517,7 @@ namespace SyleDorFCompRes
 		public double XmSO2g
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XmSO2g;
-		              return result;
+		              return this._XmSO2g;
 		    }
 		    set {
 		              this._XmSO2g = value;
@@ -572,9 +528,7 @@ namespace SyleDorFCompRes
 		public double XmH2Og
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XmH2Og;
-		              return result;
+		              return this._XmH2Og;
 		    }
 		    set {
 		              this._XmH2Og = value;
@@ -585,9 +539,7 @@ namespace SyleDorFCompRes
 		public double SigmaMg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._SigmaMg;
-		              return result;
+		              return this._SigmaMg;
 		    }
 		    set {
 		              this._SigmaMg = value;
@@ -598,9 +550,7 @@ namespace SyleDorFCompRes
 		public double Phig
 		{
 		    get {
-		               double result = default(double);
-		              result = this._Phig;
-		              return result;
+		              return this._Phig;
 		    }
 		    set {
 		              this._Phig = value;
@@ -614,9 +564,7 @@ namespace SyleDorFCompRes
 		public double uNg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uNg;
-		              return result;
+		              return this._uNg;
 		    }
 		    set {
 		              this._uNg = value;
@@ -631,9 +579,7 @@ namespace SyleDorFCompRes
 		public double uH2Olo
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uH2OLo;
-		              return result;
+		              return this._uH2OLo;
 		    }
 		    set {
 		              this._uH2OLo = value;
@@ -644,9 +590,7 @@ namespace SyleDorFCompRes
 		public double uH2Ol
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uH2OL;
-		              return result;
+		              return this._uH2OL;
 		    }
 		    set {
 		              this._uH2OL = value;
@@ -657,9 +601,7 @@ namespace SyleDorFCompRes
 		public double uH2Olog
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uH2Olog;
-		              return result;
+		              return this._uH2Olog;
 		    }
 		    set {
 		              this._uH2Olog = value;
@@ -670,9 +612,7 @@ namespace SyleDorFCompRes
 		public double uH2OBg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uH2OBg;
-		              return result;
+		              return this._uH2OBg;
 		    }
 		    set {
 		              this._uH2OBg = value;
@@ -683,9 +623,7 @@ namespace SyleDorFCompRes
 		public double uH2Oog
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uH2Oog;
-		              return result;
+		              return this._uH2Oog;
 		    }
 		    set {
 		              this._uH2Oog = value;
@@ -696,9 +634,7 @@ namespace SyleDorFCompRes
 		public double uH2Og
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uH2Og;
-		              return result;
+		              return this._uH2Og;
 		    }
 		    set {
 		              this._uH2Og = value;
@@ -709,9 +645,7 @@ namespace SyleDorFCompRes
 		public double uGog
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uGog;
-		              return result;
+		              return this._uGog;
 		    }
 		    set {
 		              this._uGog = value;
@@ -722,9 +656,7 @@ namespace SyleDorFCompRes
 		public double yBg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._yBg;
-		              return result;
+		              return this._yBg;
 		    }
 		    set {
 		              this._yBg = value;
@@ -735,9 +667,7 @@ namespace SyleDorFCompRes
 		public double uLTg
 		{
 		    get {
-		               double result = default(double);
-		              result = this._uLTg;
-		              return result;
+		              return this._uLTg;
 		    }
 		    set {
 		              this._uLTg = value;
@@ -748,9 +678,7 @@ namespace SyleDorFCompRes
 		public double XCO2T
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XCO2T;
-		              return result;
+		              return this._XCO2T;
 		    }
 		    set {
 		              this._XCO2T = value;
@@ -761,9 +689,7 @@ namespace SyleDorFCompRes
 		public double XSO2T
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XSO2T;
-		              return result;
+		              return this._XSO2T;
 		    }
 		    set {
 		              this._XSO2T = value;
@@ -774,9 +700,7 @@ namespace SyleDorFCompRes
 		public double XO2T
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XO2T;
-		              return result;
+		              return this._XO2T;
 		    }
 		    set {
 		              this._XO2T = value;
@@ -787,9 +711,7 @@ namespace SyleDorFCompRes
 		public double XN2T
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XN2T;
-		              return result;
+		              return this._XN2T;
 		    }
 		    set {
 		              this._XN2T = value;
@@ -800,9 +722,7 @@ namespace SyleDorFCompRes
 		public double XH2OT
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XH2OT;
-		              return result;
+		              return this._XH2OT;
 		    }
 		    set {
 		              this._XH2OT = value;
@@ -813,9 +733,7 @@ namespace SyleDorFCompRes
 		public double XCO2
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XCO2;
-		              return result;
+		              return this._XCO2;
 		    }
 		    set {
 		              this._XCO2 = value;
@@ -826,9 +744,7 @@ namespace SyleDorFCompRes
 		public double XSO2
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XSO2;
-		              return result;
+		              return this._XSO2;
 		    }
 		    set {
 		              this._XSO2 = value;
@@ -839,9 +755,7 @@ namespace SyleDorFCompRes
 		public double XO2
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XO2;
-		              return result;
+		              return this._XO2;
 		    }
 		    set {
 		              this._XO2 = value;
@@ -852,9 +766,7 @@ namespace SyleDorFCompRes
 		public double XN2
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XN2;
-		              return result;
+		              return this._XN2;
 		    }
 		    set {
 		              this._XN2 = value;
@@ -865,9 +777,7 @@ namespace SyleDorFCompRes
 		public double XH2O
 		{
 		    get {
-		               double result = default(double);
-		              result = this._XH2O;
-		              return result;
+		              return this._XH2O;
 		    }
 		    set {
 		              this._XH2O = value;

@@ -569,7 +569,7 @@ namespace SyleDorInputs
         public class MetaCEVerbInputs :  TClass {
             public  static  MetaCEVerbInputs Instance = new MetaCEVerbInputs( );
             public   MetaCEVerbInputs() {FInstanceTypeHandle = typeof(CEVerbInputs).TypeHandle;}
-            public virtual  Object CreateInstance() {Object Result = default(CEVerbInputs); Result = (Object) (new CEVerbInputs()) ; return Result;}
+            public virtual  Object CreateInstance() {return new CEVerbInputs();}
         }
     }
 }

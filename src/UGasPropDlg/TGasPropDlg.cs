@@ -211,9 +211,7 @@ namespace UGasPropDlg
 		{
 			get
 			{
-				DialogResult Result = base.DialogResult;
-				
-				return Result;
+				return base.DialogResult;
 			}
 			set
 			{
@@ -383,8 +381,7 @@ namespace UGasPropDlg
             }
             public virtual object CreateInstance()
             {
-                object Result = new TGasPropDlg();
-                return Result;
+                return new TGasPropDlg();
             }
         }
 #endregion

@@ -28,9 +28,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RRho;
-				
-				return Result;
+				return _RRho;
 			}
 			set
 			{
@@ -43,9 +41,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RLambda;
-				
-				return Result;
+				return _RLambda;
 			}
 			set
 			{
@@ -58,9 +54,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RCp;
-				
-				return Result;
+				return _RCp;
 			}
 			set
 			{
@@ -73,9 +67,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RKinVisc;
-				
-				return Result;
+				return _RKinVisc;
 			}
 			set
 			{
@@ -88,9 +80,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RDynVisc;
-				
-				return Result;
+				return _RDynVisc;
 			}
 			set
 			{
@@ -103,9 +93,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RPrandtl;
-				
-				return Result;
+				return _RPrandtl;
 			}
 			set
 			{
@@ -118,9 +106,7 @@ namespace UGaspropLib
 		{
 			get
 			{
-				double Result = _RMolMasseMischung;
-				
-				return Result;
+				return _RMolMasseMischung;
 			}
 		}
 		
@@ -428,9 +414,7 @@ namespace UGaspropLib
 			}
 			public virtual object CreateInstance()
 			{
-				object Result = new TGasProp();
-				
-				return Result;
+				return new TGasProp();
 			}
 		}
 		
