@@ -42,15 +42,11 @@ namespace UGasPropDlg
 		/// </summary>
 		internal void  calcSum()
 		{
-			System.Windows.Forms.Control Ctrl = default(System.Windows.Forms.Control);
-			
 			C1.Win.C1Input.C1NumericEdit I = default(C1.Win.C1Input.C1NumericEdit);
 			double Sum = 0;
-			foreach (System.Windows.Forms.Control Child in Controls)
+			foreach (System.Windows.Forms.Control Ctrl in Controls)
 			{
-				Ctrl = Child;
-				
-				if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.ClassOf(Ctrl), Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
+				if (Ctrl is C1.Win.C1Input.C1NumericEdit)
 				{
 					I = (C1.Win.C1Input.C1NumericEdit) Ctrl;
 					if (I.Tag != null && Borland.Delphi.Units.System.CompareStr(I.Tag.ToString(), "SUM") == 0 && I.Value != null)
@@ -119,7 +115,7 @@ namespace UGasPropDlg
 			
 			// With the sum at exactly 100, an empty field is disabled on entry so no further share
 			// can be typed into it.
-			if (this._Rest == 0 && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.ClassOf(sender), Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
+			if (this._Rest == 0 && sender is C1.Win.C1Input.C1NumericEdit)
 			{
 				I = (C1.Win.C1Input.C1NumericEdit) sender;
 				if (Convert.ToDouble(I.Value) == 0)
@@ -130,7 +126,7 @@ namespace UGasPropDlg
 			// With part of the 100 % still open, an empty field is prefilled with the remainder
 			// and its upper bound set to it. For example, 79 % entered gives 21 in the field and a
 			// limit of 21.
-			if (this._Rest > 0 && this._Rest < 100 && Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.ClassOf(sender), Borland.Delphi.Units.System.GetMetaClass(typeof(C1.Win.C1Input.C1NumericEdit).TypeHandle)))
+			if (this._Rest > 0 && this._Rest < 100 && sender is C1.Win.C1Input.C1NumericEdit)
 			{
 				I = (C1.Win.C1Input.C1NumericEdit) sender;
 				I.Enabled = true;
@@ -154,9 +150,7 @@ namespace UGasPropDlg
 						
 						I.PostValidation.Intervals.Add(Interval);
 					}
-					string tmp = "Der Wert muss zwischen 0 und " + this._Rest.ToString("0.00") + "% liegen";
-					
-					I.ErrorInfo.ErrorMessage = tmp;
+					I.ErrorInfo.ErrorMessage = "Der Wert muss zwischen 0 und " + this._Rest.ToString("0.00") + "% liegen";
 				}
 			}
 		}
@@ -267,14 +261,12 @@ namespace UGasPropDlg
 		
 		public void  calculate()
 		{
-			bool bDo = true;
-			
 			UGaspropLib.eGMPercent I = default(UGaspropLib.eGMPercent);
 			double[] RX = new double[7];
 			
 			// Does nothing while setupResults is filling the controls, so values written there
 			// cannot start another calculation.
-			if (_bSetupResult != bDo)
+			if (!_bSetupResult)
 			{
 				// Index 0 has no input field and is always 0.
 				RX[0] = 0;
@@ -294,23 +286,22 @@ namespace UGasPropDlg
 					_aRx[(int) I] = 0;
 				}
 				
-				if (MassPercent.Checked == bDo)
+				if (MassPercent.Checked)
 				{
 					Array.Copy( RX, this._aRx, 7);
 				}
 				else
 				{
 					Array.Copy( RX, this._aRy, 7);
-				} {
-					_TC = Convert.ToDouble(TemperatureInInput.Value);
-					_TC1 = Convert.ToDouble(TemperatureOutInput.Value);
-					_GasProps.Gasproperties(ref _aRx, ref _aRy, ref _TC, ref _TC1);
-					// The temperatures may have been clamped to 0.01..1500, and writing them back
-					// shows the values actually used.
-					TemperatureInInput.Value = Convert.ToDecimal(_TC);
-					TemperatureOutInput.Value = Convert.ToDecimal(_TC1);
-					setupResults();
 				}
+				_TC = Convert.ToDouble(TemperatureInInput.Value);
+				_TC1 = Convert.ToDouble(TemperatureOutInput.Value);
+				_GasProps.Gasproperties(ref _aRx, ref _aRy, ref _TC, ref _TC1);
+				// The temperatures may have been clamped to 0.01..1500, and writing them back
+				// shows the values actually used.
+				TemperatureInInput.Value = Convert.ToDecimal(_TC);
+				TemperatureOutInput.Value = Convert.ToDecimal(_TC1);
+				setupResults();
 			}
 		}
 		

@@ -207,7 +207,7 @@ namespace UGaspropLib
 			
 			if (SumRv > 0)
 			{
-				_TCIn = Convert.ToDouble(TCIn + TCOut) / 2;
+				_TCIn = (TCIn + TCOut) / 2;
 				
 				if (_TCIn > 1500)
 				{
@@ -255,7 +255,7 @@ namespace UGaspropLib
 				
 				W = 0.0;
 				
-				// The loop stops before SO3, and index 6 gets its own temperature fits below.
+				// The loop stops before SO3, and SO3 gets its own temperature fits below.
 				// Components with a zero mass fraction add nothing.
 				for (I = eGMPercent.Air; I < eGMPercent.SO3; I++)
 				{
@@ -288,21 +288,21 @@ namespace UGaspropLib
 					}
 				}
 				
-				if (_RXp[6] > 0)
+				if (_RXp[(int) eGMPercent.SO3] > 0)
 				{
-					rcp[6] = (2.4940126297e-11 * UGaspropLib.Units.UGaspropLib.Pot(TCIn, 3.0) - 8.70779232485432e-08 * (TCIn*TCIn)+ 0.000125047457309679 * TCIn + 0.143576197409232) * 4.186;
+					rcp[(int) eGMPercent.SO3] = (2.4940126297e-11 * UGaspropLib.Units.UGaspropLib.Pot(TCIn, 3.0) - 8.70779232485432e-08 * (TCIn*TCIn)+ 0.000125047457309679 * TCIn + 0.143576197409232) * 4.186;
 					
-					rcpOut[6] = (2.4940126297e-11 * UGaspropLib.Units.UGaspropLib.Pot(TCOut, 3.0) - 8.70779232485432e-08 * (TCOut*TCOut)+ 0.000125047457309679 * TCOut + 0.143576197409232) * 4.186;
+					rcpOut[(int) eGMPercent.SO3] = (2.4940126297e-11 * UGaspropLib.Units.UGaspropLib.Pot(TCOut, 3.0) - 8.70779232485432e-08 * (TCOut*TCOut)+ 0.000125047457309679 * TCOut + 0.143576197409232) * 4.186;
 					
-					rlambda[6] = (2.57936419e-07 * (_TCIn*_TCIn)+ 6.730842164e-05 * _TCIn + 0.012687674288903);
+					rlambda[(int) eGMPercent.SO3] = (2.57936419e-07 * (_TCIn*_TCIn)+ 6.730842164e-05 * _TCIn + 0.012687674288903);
 					
-					dynvisc[6] = (2.7560058e-11 * (_TCIn*_TCIn)+ 2.8560976754e-08 * _TCIn + 3.909179327522e-06) * GasCoefficients.rho[6] / Y1;
+					dynvisc[(int) eGMPercent.SO3] = (2.7560058e-11 * (_TCIn*_TCIn)+ 2.8560976754e-08 * _TCIn + 3.909179327522e-06) * GasCoefficients.rho[(int) eGMPercent.SO3] / Y1;
 					
-					tmp += 0.37095 / GasCoefficients.rho[6] * _RXp[6];
+					tmp += 0.37095 / GasCoefficients.rho[(int) eGMPercent.SO3] * _RXp[(int) eGMPercent.SO3];
 					
-					SumRv += rcp[6] * _RXp[6];
+					SumRv += rcp[(int) eGMPercent.SO3] * _RXp[(int) eGMPercent.SO3];
 					
-					W += rcpOut[6] * _RXp[6];
+					W += rcpOut[(int) eGMPercent.SO3] * _RXp[(int) eGMPercent.SO3];
 				}
 				
 				// The factor 0.37095 cancels, leaving rho = 1 / Σ(x_i / rho_i).
