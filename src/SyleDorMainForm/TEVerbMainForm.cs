@@ -1274,10 +1274,8 @@ namespace SyleDorMainForm
             TempLowInp.Value = eVInp.TempLow;
             TempHighInp.Value = eVInp.TempHigh;
             // Shown scaled by 1000 to match the division in setUpGasProps and ResultButton_Click.
-            double tmp = eVInp.humidity * 1000;
-            humidity.Text = tmp.ToString();
-            tmp = eVInp.exAir;
-            ExcessAir.Text = tmp.ToString();
+            humidity.Text = (eVInp.humidity * 1000).ToString();
+            ExcessAir.Text = eVInp.exAir.ToString();
         }
     
         private void TEVerbMainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -1317,13 +1315,13 @@ namespace SyleDorMainForm
             ArrayList results;
             double[] Heavy = new double[7];
             double[] Gas = new double[7];
-            double DummyDouble = Convert.ToDouble(TempLowInp.Value);
-            double DummyDouble2 = Convert.ToDouble(TempHighInp.Value);
+            double tempLow = Convert.ToDouble(TempLowInp.Value);
+            double tempHigh = Convert.ToDouble(TempHighInp.Value);
             // setUpGasProps writes the current control values into eVInp and fills Gas before
             // Gasproperties reads it. The temperatures are copied into locals because they are
             // passed by ref.
             setUpGasProps(ref Gas,ref Heavy);
-            _TGp.Gasproperties(ref Gas, ref Heavy, ref DummyDouble, ref DummyDouble2);     
+            _TGp.Gasproperties(ref Gas, ref Heavy, ref tempLow, ref tempHigh);     
             
             eVInp.humidity = Convert.ToDouble(humidity.Value / nScale);
             eVInp.exAir = Convert.ToDouble(ExcessAir.Value);   
@@ -1332,10 +1330,9 @@ namespace SyleDorMainForm
             // AcceptChanges commits pending grid edits in the fuel table before the calculation
             // reads it.
             eVInp.dT.AcceptChanges();
-            results = new System.Collections.ArrayList();
             results = eVInp.calculateResults(eV);
             // Always the full table, shown through the print dialog only.
-            TResultTable resulttable = new TResultTable(results, eVInp, _TGp,false, ref this.PrintResult);           
+            new TResultTable(results, eVInp, _TGp,false, ref this.PrintResult);           
             PrintResult.PrintParameters.PrintPreviewDialog.WindowState = FormWindowState.Maximized;
             PrintResult.PrintGrid("Results", PrintGridFlags.ShowPrintDialog);
         }
@@ -1537,11 +1534,11 @@ namespace SyleDorMainForm
             int tmp;
             double FracSum = 0;
             if (fComp != null)
-               FracSum = Convert.ToDouble(fComp.FracSum);
+               FracSum = fComp.FracSum;
             // Rounds the mixture sum to four decimals. Convert.ToInt32 rounds to the nearest
             // value, so 999.99996 gives 9999999.6, then 10000000, then 1000.0.
             tmp = Convert.ToInt32(FracSum * 10000);
-            FracSum = Convert.ToDouble(tmp / 10000.0);
+            FracSum = tmp / 10000.0;
             string MixtureText = MixturecompleteText.Text + "  " + FracSum.ToString(" 0.0");
             MixtureStatus.BackColor = System.Drawing.Color.GreenYellow;
             MixtureStatus.ForeColor = System.Drawing.Color.Black;
@@ -1607,7 +1604,6 @@ namespace SyleDorMainForm
             eVInp.TempHigh = Convert.ToDecimal(TempHighInp.Value);
             eVInp.dT.AcceptChanges();
 
-            results = new System.Collections.ArrayList();
             results = eVInp.calculateResults(eV);
             // Only the last entry of the results list feeds the gas properties. An empty list
             // would give index -1, and ArrayList would throw.
@@ -1627,14 +1623,14 @@ namespace SyleDorMainForm
             double[] ar = new double[7];
             double[] AR1 = new double[7];
             GP = new TGasPropDlg();
-            double tmp = Convert.ToDouble(TempLowInp.Value);
-            double tmp2 = Convert.ToDouble(TempHighInp.Value);
+            double tempLow = Convert.ToDouble(TempLowInp.Value);
+            double tempHigh = Convert.ToDouble(TempHighInp.Value);
             setUpGasProps(ref ar, ref AR1);
             // The dialog may change the temperature range, and the new values are written back to
             // the controls.
-            GP.showDialog(this, ar, AR1, ref tmp, ref tmp2);
-            TempLowInp.Value = Convert.ToDecimal(tmp);
-            TempHighInp.Value = Convert.ToDecimal(tmp2);
+            GP.showDialog(this, ar, AR1, ref tempLow, ref tempHigh);
+            TempLowInp.Value = Convert.ToDecimal(tempLow);
+            TempHighInp.Value = Convert.ToDecimal(tempHigh);
         }
 
         private void FGFuelFrac_AfterDataRefresh(object sender, ListChangedEventArgs e)
@@ -1654,21 +1650,20 @@ namespace SyleDorMainForm
             ArrayList results;
             double[] Heavy = new double[7];
             double[] Gas = new double[7];
-            double DummyDouble = Convert.ToDouble(TempLowInp.Value);
-            double DummyDouble2 = Convert.ToDouble(TempHighInp.Value);
+            double tempLow = Convert.ToDouble(TempLowInp.Value);
+            double tempHigh = Convert.ToDouble(TempHighInp.Value);
             setUpGasProps(ref Gas, ref Heavy);
-            _TGp.Gasproperties(ref Gas, ref Heavy, ref DummyDouble, ref DummyDouble2);
+            _TGp.Gasproperties(ref Gas, ref Heavy, ref tempLow, ref tempHigh);
 
             eVInp.humidity = Convert.ToDouble(humidity.Value / nScale);
             eVInp.exAir = Convert.ToDouble(ExcessAir.Value);
             eVInp.TempLow = Convert.ToDecimal(TempLowInp.Value);
             eVInp.TempHigh = Convert.ToDecimal(TempHighInp.Value);
             eVInp.dT.AcceptChanges();
-            results = new System.Collections.ArrayList();
             results = eVInp.calculateResults(eV);
             // bIsShort selects the compressed table. Unlike ResultButton, this path also offers
             // preview and page setup.
-            TResultTable resulttable = new TResultTable(results, eVInp, _TGp, bIsShort, ref this.PrintResult);
+            new TResultTable(results, eVInp, _TGp, bIsShort, ref this.PrintResult);
             PrintResult.PrintParameters.PrintPreviewDialog.WindowState = FormWindowState.Maximized;
             PrintResult.PrintGrid("Results", PrintGridFlags.ShowPreviewDialog | PrintGridFlags.ShowPageSetupDialog | PrintGridFlags.ShowPrintDialog);
         }
