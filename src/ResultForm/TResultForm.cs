@@ -56,29 +56,28 @@ namespace ResultForm
 
 		private void InitializeComponent()
 		{
-			Type typeFromHandle = typeof(TResultForm);
-			global::System.Resources.ResourceManager resources = new global::System.Resources.ResourceManager(typeFromHandle);
+			global::System.Resources.ResourceManager resources = new global::System.Resources.ResourceManager(typeof(TResultForm));
 			_fg = new global::C1.Win.C1FlexGrid.C1FlexGrid();
 			((ISupportInitialize)_fg).BeginInit();
 			SuspendLayout();
 			_fg.AccessibleDescription = resources.GetString("_fg.AccessibleDescription");
 			_fg.AccessibleName = resources.GetString("_fg.AccessibleName");
 			_fg.Anchor = (AnchorStyles)resources.GetObject("_fg.Anchor");
-			((Control)_fg).BackColor = SystemColors.Window;
+			_fg.BackColor = SystemColors.Window;
 			_fg.BackgroundImage = resources.GetObject("_fg.BackgroundImage") as Image;
 			_fg.ColumnInfo = resources.GetString("_fg.ColumnInfo");
 			_fg.Dock = (DockStyle)resources.GetObject("_fg.Dock");
 			_fg.Enabled = (bool)resources.GetObject("_fg.Enabled");
 			_fg.Font = resources.GetObject("_fg.Font") as Font;
-			((Control)_fg).ForeColor = SystemColors.WindowText;
+			_fg.ForeColor = SystemColors.WindowText;
 			_fg.ImeMode = (ImeMode)resources.GetObject("_fg.ImeMode");
 			_fg.Location = (Point)resources.GetObject("_fg.Location");
-			((Control)_fg).Name = "_fg";
+			_fg.Name = "_fg";
 			_fg.RightToLeft = (RightToLeft)resources.GetObject("_fg.RightToLeft");
 			_fg.Size = (Size)resources.GetObject("_fg.Size");
 			_fg.Styles = new CellStyleCollection("Fixed{BackColor:Control;ForeColor:ControlText;Border:Flat,1,ControlDark,Both;}\tHighlight{BackColor:Highlight;ForeColor:HighlightText;Format:\"!9999.^00\";}\tSearch{BackColor:Highlight;ForeColor:HighlightText;}\tFrozen{BackColor:Beige;}\tEmptyArea{BackColor:AppWorkspace;Border:Flat,1,ControlDarkDark,Both;}\tGrandTotal{BackColor:Black;ForeColor:White;}\tSubtotal0{BackColor:ControlDarkDark;ForeColor:White;}\tSubtotal1{BackColor:ControlDarkDark;ForeColor:White;}\tSubtotal2{BackColor:ControlDarkDark;ForeColor:White;}\tSubtotal3{BackColor:ControlDarkDark;ForeColor:White;}\tSubtotal4{BackColor:ControlDarkDark;ForeColor:White;}\tSubtotal5{BackColor:ControlDarkDark;ForeColor:White;}\t");
 			_fg.TabIndex = (int)resources.GetObject("_fg.TabIndex");
-			((Control)_fg).Text = resources.GetString("_fg.Text");
+			_fg.Text = resources.GetString("_fg.Text");
 			_fg.Visible = (bool)resources.GetObject("_fg.Visible");
 			AccessibleDescription = resources.GetString("$this.AccessibleDescription");
 			AccessibleName = resources.GetString("$this.AccessibleName");
@@ -178,7 +177,7 @@ namespace ResultForm
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
 				// yK is a fraction, and multiplying by 100 gives percent. For example, 0.25
 				// becomes "25.0000".
-				double value = Convert.ToDouble(cVerbFCompRes.yK) * 100.0;
+				double value = cVerbFCompRes.yK * 100.0;
 				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
@@ -188,7 +187,7 @@ namespace ResultForm
 			{
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
 				// uGe is scaled to percent the same way as yK.
-				double value = Convert.ToDouble(cVerbFCompRes.uGe) * 100.0;
+				double value = cVerbFCompRes.uGe * 100.0;
 				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
@@ -234,8 +233,7 @@ namespace ResultForm
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
 				// AshFrac is shown as it stands, without the g/kg scaling used for the composition
 				// rows.
-				double value = Convert.ToDouble(cVerbFCompRes.AshFrac);
-				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
+				dataRow[cVerbFCompRes.Name.ToString()] = cVerbFCompRes.AshFrac.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
 			emptyLine();
@@ -573,8 +571,7 @@ namespace ResultForm
 			for (int i = 0; i < aAr.Count; i++)
 			{
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
-				double value = cVerbFCompRes.XCO2;
-				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
+				dataRow[cVerbFCompRes.Name.ToString()] = cVerbFCompRes.XCO2.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
 			dataRow = _dt.NewRow();
@@ -582,8 +579,7 @@ namespace ResultForm
 			for (int i = 0; i < aAr.Count; i++)
 			{
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
-				double value = cVerbFCompRes.XSO2;
-				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
+				dataRow[cVerbFCompRes.Name.ToString()] = cVerbFCompRes.XSO2.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
 			dataRow = _dt.NewRow();
@@ -591,8 +587,7 @@ namespace ResultForm
 			for (int i = 0; i < aAr.Count; i++)
 			{
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
-				double value = cVerbFCompRes.XN2;
-				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
+				dataRow[cVerbFCompRes.Name.ToString()] = cVerbFCompRes.XN2.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
 			dataRow = _dt.NewRow();
@@ -600,8 +595,7 @@ namespace ResultForm
 			for (int i = 0; i < aAr.Count; i++)
 			{
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
-				double value = cVerbFCompRes.XO2;
-				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
+				dataRow[cVerbFCompRes.Name.ToString()] = cVerbFCompRes.XO2.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
 			dataRow = _dt.NewRow();
@@ -609,8 +603,7 @@ namespace ResultForm
 			for (int i = 0; i < aAr.Count; i++)
 			{
 				SyleDorFCompRes.CVerbFCompRes cVerbFCompRes = (SyleDorFCompRes.CVerbFCompRes)aAr[i];
-				double value = cVerbFCompRes.XH2O;
-				dataRow[cVerbFCompRes.Name.ToString()] = value.ToString("0.0000");
+				dataRow[cVerbFCompRes.Name.ToString()] = cVerbFCompRes.XH2O.ToString("0.0000");
 			}
 			_dt.Rows.Add(dataRow);
 			dataRow = _dt.NewRow();
@@ -655,36 +648,13 @@ namespace ResultForm
 			_dt.Rows.Add(dataRow);
 			_fg.Cols[0].Width = 60;
 			_fg.DataSource = _dt;
-			Column column = _fg.Cols[1];
-			column.TextAlign = TextAlignEnum.RightCenter;
+			_fg.Cols[1].TextAlign = TextAlignEnum.RightCenter;
 			_fg.PrintParameters.HeaderFont = new Font("Arial Black", 10f, FontStyle.Bold);
 			_fg.PrintParameters.FooterFont = new Font("Arial Narrow", 8f, FontStyle.Italic);
-			GridPrinter printParameters = _fg.PrintParameters;
-			// Tabs split the header into left, centre and right parts, as in the footer. The "\r"
-			// and "\n" pieces put the time on a second header line.
-			string[] obj = new string[8]
-			{
-				"Berechnungsergebnisse\t\t",
-				null,
-				null,
-				null,
-				null,
-				null,
-				null,
-				null
-			};
-			// Date and time are taken once, when the form is built, so a later printout still
-			// shows the construction time.
-			DateTime now = DateTime.Now;
-			obj[1] = now.ToShortDateString();
-			obj[2] = " ";
-			obj[3] = "\r";
-			obj[4] = "\n";
-			now = DateTime.Now;
-			obj[5] = now.ToShortTimeString();
-			obj[6] = "\t";
-			obj[7] = "\t";
-			printParameters.Header = string.Concat(obj);
+			// Tabs split the header into left, centre and right parts, as in the footer. The "\r\n"
+			// puts the time on a second header line. Date and time are taken when the form is
+			// built, so a later printout still shows the construction time.
+			_fg.PrintParameters.Header = "Berechnungsergebnisse\t\t" + DateTime.Now.ToShortDateString() + " \r\n" + DateTime.Now.ToShortTimeString() + "\t\t";
 			// The grid printer fills {0} and {1} with the current page number and the page count.
 			_fg.PrintParameters.Footer = "elementare Verbrennungsrechnung V2.01  (c) Sample Engineering\t\tPage {0} of {1}";
 		}
