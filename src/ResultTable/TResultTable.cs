@@ -678,33 +678,33 @@ namespace ResultTable
             // property values therefore go only into the last column.
             dr = _dt.NewRow();
             dr["Beschreibung"]="CO2 [kg/m\x00B3]";
-            // Each RVp index is tied to the label on the row just above it. The order is 3, 5, 1,
-            // 2, 4, so a label and its index must be changed together.
-            fVal = _TGp.RVp[3];
+            // Each RVp index is tied to the label on the row just above it, so a label and its
+            // index must be changed together.
+            fVal = _TGp.RVp[(int) eGMPercent.CO2];
             dr[ ecr.Name.ToString() ]= fVal.ToString("0.0000");
             _dt.Rows.Add(dr);
 
             dr = _dt.NewRow();
             dr["Beschreibung"]="SO2 [kg/m\x00B3]";
-            fVal = _TGp.RVp[5];
+            fVal = _TGp.RVp[(int) eGMPercent.SO2];
             dr[ ecr.Name.ToString() ]=fVal.ToString("0.0000");
             _dt.Rows.Add(dr);
 
             dr = _dt.NewRow();
             dr["Beschreibung"]="N2 [kg/m\x00B3]";
-            fVal = _TGp.RVp[1];
+            fVal = _TGp.RVp[(int) eGMPercent.N2];
             dr[ ecr.Name.ToString() ]=fVal.ToString("0.0000");
             _dt.Rows.Add(dr);
 
             dr = _dt.NewRow();
             dr["Beschreibung"]="O2  [Kg/m\x00B3]";
-            fVal = _TGp.RVp[2];
+            fVal = _TGp.RVp[(int) eGMPercent.O2];
             dr[ ecr.Name.ToString() ]=fVal.ToString("0.0000");
             _dt.Rows.Add(dr);
 
             dr = _dt.NewRow();
             dr["Beschreibung"]="H2O  [Kg/m\x00B3]";
-            fVal = _TGp.RVp[4];
+            fVal = _TGp.RVp[(int) eGMPercent.H2O];
             dr[ ecr.Name.ToString() ]=fVal.ToString("0.0000");
             _dt.Rows.Add(dr);
             emptyLine();

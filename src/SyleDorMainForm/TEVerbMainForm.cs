@@ -1608,13 +1608,13 @@ namespace SyleDorMainForm
             // Only the last entry of the results list feeds the gas properties. An empty list
             // would give index -1, and ArrayList would throw.
             res = (SyleDorFCompRes.CVerbFCompRes)results[results.Count - 1];
-            // Only indices 1 to 5 of ar are written. The other slots, and all of AR1, keep the
-            // zeros they were created with.
-            ar[1] = res.XN2;
-            ar[2] = res.XO2;
-            ar[3] = res.XCO2;
-            ar[4] = res.XH2O;
-            ar[5] = res.XSO2;
+            // Only N2 to SO2 of ar are written. Air and SO3, and all of AR1, keep the zeros they
+            // were created with.
+            ar[(int) eGMPercent.N2] = res.XN2;
+            ar[(int) eGMPercent.O2] = res.XO2;
+            ar[(int) eGMPercent.CO2] = res.XCO2;
+            ar[(int) eGMPercent.H2O] = res.XH2O;
+            ar[(int) eGMPercent.SO2] = res.XSO2;
         }
         
         private void SubstanceValueButton_Click(object sender, EventArgs e)

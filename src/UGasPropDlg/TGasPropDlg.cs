@@ -268,14 +268,14 @@ namespace UGasPropDlg
 			// cannot start another calculation.
 			if (!_bSetupResult)
 			{
-				// Index 0 has no input field and is always 0.
-				RX[0] = 0;
-				RX[1] = GetFraction(this.NitrogenInput);
-				RX[2] = GetFraction(this.OxygenInput);
-				RX[3] = GetFraction(this.Carboninput);
-				RX[4] = GetFraction(this.WaterInput);
-				RX[5] = GetFraction(this.SulphurdioxidInput);
-				RX[6] = GetFraction(this.SulphurtrioxidInput);
+				// Air has no input field and is always 0.
+				RX[(int) UGaspropLib.eGMPercent.Air] = 0;
+				RX[(int) UGaspropLib.eGMPercent.N2] = GetFraction(this.NitrogenInput);
+				RX[(int) UGaspropLib.eGMPercent.O2] = GetFraction(this.OxygenInput);
+				RX[(int) UGaspropLib.eGMPercent.CO2] = GetFraction(this.Carboninput);
+				RX[(int) UGaspropLib.eGMPercent.H2O] = GetFraction(this.WaterInput);
+				RX[(int) UGaspropLib.eGMPercent.SO2] = GetFraction(this.SulphurdioxidInput);
+				RX[(int) UGaspropLib.eGMPercent.SO3] = GetFraction(this.SulphurtrioxidInput);
 				
 				// Both arrays are cleared so that only the basis selected now reaches
 				// Gasproperties. Leftover volume shares would otherwise take precedence over a
@@ -327,12 +327,12 @@ namespace UGasPropDlg
 					RX[(int) I] = RX[(int) I] * 100;
 				}
 				
-				this.NitrogenInput.Value = RX[1];
-				this.OxygenInput.Value = RX[2];
-				this.Carboninput.Value = RX[3];
-				this.WaterInput.Value = RX[4];
-				this.SulphurdioxidInput.Value = RX[5];
-				this.SulphurtrioxidInput.Value = RX[6];
+				this.NitrogenInput.Value = RX[(int) UGaspropLib.eGMPercent.N2];
+				this.OxygenInput.Value = RX[(int) UGaspropLib.eGMPercent.O2];
+				this.Carboninput.Value = RX[(int) UGaspropLib.eGMPercent.CO2];
+				this.WaterInput.Value = RX[(int) UGaspropLib.eGMPercent.H2O];
+				this.SulphurdioxidInput.Value = RX[(int) UGaspropLib.eGMPercent.SO2];
+				this.SulphurtrioxidInput.Value = RX[(int) UGaspropLib.eGMPercent.SO3];
 
 				DensityInput.Text = _GasProps.RRho.ToString("0.00000");
 				
