@@ -92,7 +92,7 @@ namespace ResultTable
             inDx = aAr.Count - 1;
             ecr = (CVerbFCompRes)aAr[inDx];
             // The humidity is scaled from kg/kg to g/kg, e.g. 0.0085 becomes 8.50.
-            fVal = Convert.ToDouble(eV.humidity*1000);
+            fVal = eV.humidity*1000;
             dr[ecr.Name.ToString()]=fVal.ToString("0.00");
             // die Zeile wird in die Datentabelle eingefügt
             _dt.Rows.Add(dr);
@@ -105,7 +105,7 @@ namespace ResultTable
             {
                 ecr = (CVerbFCompRes)aAr[j];
                 // The fraction is scaled to percent, e.g. 0.35 becomes 35.0000.
-                fVal = Convert.ToDouble(ecr.uGe)*100;
+                fVal = ecr.uGe*100;
                 dr[ecr.Name.ToString()]=fVal.ToString("0.0000");
             }
             // die Zeile wird in die Datentabelle eingefügt
@@ -118,7 +118,7 @@ namespace ResultTable
             for (j = 0;j<aAr.Count;j++)
             {
                 ecr = (CVerbFCompRes)aAr[j];
-                fVal = Convert.ToDouble(ecr.yK)*100;
+                fVal = ecr.yK*100;
                 dr[ecr.Name.ToString()]=fVal.ToString("0.0000");
             }
             // die Zeile wird in die Datentabelle eingefügt
@@ -175,7 +175,7 @@ namespace ResultTable
             for (j = 0; j < aAr.Count; j++)
             {
                 ecr = (CVerbFCompRes)aAr[j];
-                fVal = Convert.ToDouble(ecr.AshFrac);
+                fVal = ecr.AshFrac;
                 dr[ecr.Name.ToString()] = fVal.ToString("0.0000");
             }
             // Zeile wird angehängt

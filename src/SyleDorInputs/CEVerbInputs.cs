@@ -59,7 +59,7 @@ namespace SyleDorInputs
 					row.RowState == DataRowState.Unchanged) 
 					sum += Convert.ToDouble(row["Energie-Anteil [%]"]);
 			}
-			return (double) Convert.ToDouble(sum) ;
+			return sum;
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -280,12 +280,11 @@ namespace SyleDorInputs
 
 		public CEVerbInputs LoadFromFile( string s)
 		{
-			bool tt = true;
 			FileStream fs;
 			_sFN=s;
 
 			CEVerbInputs result=null;
- 			if  (File.Exists(_sFN)==tt)
+ 			if  (File.Exists(_sFN))
 			{
 				fs= new FileStream(_sFN,FileMode.Open);
 				
@@ -317,7 +316,6 @@ namespace SyleDorInputs
 		[TMethod(4u)]
 		public static CEVerbInputs LoadFromFile(CEVerbInputs.MetaCEVerbInputs Self)
 		{
-			bool tt = true;
 			FileStream fs;
 			CEVerbInputs result = null;
 			
@@ -325,7 +323,7 @@ namespace SyleDorInputs
 			string pfad;
 			pfad=System.IO.Path.ChangeExtension(Application.ExecutablePath,"dat");
 
- 			if  (File.Exists(pfad)==tt)
+ 			if  (File.Exists(pfad))
 			{
 				fs= new FileStream(pfad,FileMode.Open);
 				
@@ -415,9 +413,7 @@ namespace SyleDorInputs
 		{
 			SyleDorFCompRes.CVerbFCompRes CVBR;
 			SyleDorFCompRes.CVerbFCompRes CVBRi;
-			DataRow row;
 			int i;
-			ArrayList result;
 			double hu,f,energy,ut;
 			string name;
 			double ash;
@@ -429,9 +425,8 @@ namespace SyleDorInputs
 			}
 
 			ut = 0;
-			foreach (DataRow tempLoopVarRow8 in _dT.Rows)
+			foreach (DataRow row in _dT.Rows)
 			{
-				row = tempLoopVarRow8;
 				f = Convert.ToDouble(row["Energie-Anteil [%]"])/100;
 				hu = Convert.ToDouble(row["Hu [MJ/kg]"]);
 				ut = ut+f/hu;
@@ -441,9 +436,8 @@ namespace SyleDorInputs
 			i=0;
 
 			
-			foreach (DataRow tempLoopVarRow9 in _dT.Rows)
+			foreach (DataRow row in _dT.Rows)
 			{
-				row = tempLoopVarRow9;
 				f = Convert.ToDouble(row["Energie-Anteil [%]"])/100;
 				hu=Convert.ToDouble(row["Hu [MJ/kg]"]);
 				name=row["Bezeichner"].ToString();
@@ -503,8 +497,7 @@ namespace SyleDorInputs
 	    	 CVBR.XH2O = CVBR.XH2O + CVBRi.XH2O * CVBRi.uGe;
 			}
 			_aCEVR.Add(CVBR);
-			result = _aCEVR;
-			return result;
+			return _aCEVR;
 		}
 
 	#region Free, New, etc
