@@ -63,9 +63,8 @@ namespace FuelComposition
 			double num = 0.0;
 			// A copy of the rows is walked, so a deleted row can be removed from the table on the
 			// way.
-			foreach (DataRow row in new ArrayList(_dT.Rows))
+			foreach (DataRow dataRow in new ArrayList(_dT.Rows))
 			{
-				DataRow dataRow = row;
 				try
 				{
 					if (dataRow.RowState != DataRowState.Deleted)
@@ -74,7 +73,7 @@ namespace FuelComposition
 						// than converted, so a blank cell counts as zero.
 						if (Borland.Delphi.Units.System.CompareStr(dataRow["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
 						{
-							num = checked(num + Convert.ToDouble(dataRow["Masse-Anteil [ g/kg]"]));
+							num += Convert.ToDouble(dataRow["Masse-Anteil [ g/kg]"]);
 						}
 					}
 					else
@@ -92,7 +91,7 @@ namespace FuelComposition
 			}
 			// Ash is not a table row, so it is added on top: rows 850 + 50 g/kg plus ash 100 gives
 			// 1000.
-			return checked(num + _AshFraction);
+			return num + _AshFraction;
 		}
 
 		/// <summary>
@@ -114,14 +113,14 @@ namespace FuelComposition
 				{
 					do
 					{
-						num = checked(num + -1);
+						num--;
 						try
 						{
 							if (_dT.Rows[num].RowState != DataRowState.Deleted)
 							{
 								if (Borland.Delphi.Units.System.CompareStr(_dT.Rows[num]["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
 								{
-									num2 = checked(num2 + Convert.ToDouble(_dT.Rows[num]["Masse-Anteil [ g/kg]"]));
+									num2 += Convert.ToDouble(_dT.Rows[num]["Masse-Anteil [ g/kg]"]);
 								}
 							}
 						}
@@ -165,50 +164,44 @@ namespace FuelComposition
 			_uGe = uGe;
 			_yK = PFrac;
 			_AshFraction = AschFrac;
-			int num = 0;
-			checked
+			for (int i = 0; i < _dT.Rows.Count; i++)
 			{
-
-				int num2 = _dT.Rows.Count - 1;
-				for (int i = num; i <= num2; i++)
+				CVerbElementDescrBase cVerbElementDescrBase;
+				try
 				{
-					CVerbElementDescrBase cVerbElementDescrBase;
+					// A row whose name the element catalogue cannot resolve yields null and is
+					// left out of the mixture.
+					cVerbElementDescrBase = ev.getElementByName(_dT.Rows[i]["Bezeichner"].ToString());
+				}
+				catch (Exception ex)
+				{
+					Borland.Delphi.Units.System.ExceptionObject = ex;
+					cVerbElementDescrBase = null;
+					Borland.Delphi.Units.System.ExceptionObject = null;
+				}
+				if (cVerbElementDescrBase != null)
+				{
 					try
 					{
-						// A row whose name the element catalogue cannot resolve yields null and is
-						// left out of the mixture.
-						cVerbElementDescrBase = ev.getElementByName(_dT.Rows[i]["Bezeichner"].ToString());
+						// g/kg becomes a mass fraction: 120 g/kg gives 0.12.
+						double fraction = Convert.ToDouble(_dT.Rows[i]["Masse-Anteil [ g/kg]"]) / 1000.0;
+						// The result is built before either list is added to, so if the
+						// constructor throws, _aFBDsc and _aFRDsc stay the same length.
+						CEVerbElementRslt value = new CEVerbElementRslt(cVerbElementDescrBase, AschFrac, ExceAir, humidity, PFrac, fraction);
+						_aFBDsc.Add(cVerbElementDescrBase);
+						_aFRDsc.Add(value);
 					}
-					catch (Exception ex)
+					catch (Exception ex3)
 					{
-						Borland.Delphi.Units.System.ExceptionObject = ex;
-						cVerbElementDescrBase = null;
+						Borland.Delphi.Units.System.ExceptionObject = ex3;
 						Borland.Delphi.Units.System.ExceptionObject = null;
 					}
-					if (cVerbElementDescrBase != null)
-					{
-						try
-						{
-							// g/kg becomes a mass fraction: 120 g/kg gives 0.12.
-							double fraction = Convert.ToDouble(_dT.Rows[i]["Masse-Anteil [ g/kg]"]) / 1000.0;
-							// The result is built before either list is added to, so if the
-							// constructor throws, _aFBDsc and _aFRDsc stay the same length.
-							CEVerbElementRslt value = new CEVerbElementRslt(cVerbElementDescrBase, AschFrac, ExceAir, humidity, PFrac, fraction);
-							_aFBDsc.Add(cVerbElementDescrBase);
-							_aFRDsc.Add(value);
-						}
-						catch (Exception ex3)
-						{
-							Borland.Delphi.Units.System.ExceptionObject = ex3;
-							Borland.Delphi.Units.System.ExceptionObject = null;
-						}
-					}
 				}
-				// The same _FMixRslt instance is recalculated and returned on every call, so
-				// callers holding an earlier result see it change.
-				_FMixRslt.calculate(Name, Hu, _aFBDsc, _aFRDsc, uGe, PFrac, ExceAir);
-				return _FMixRslt;
 			}
+			// The same _FMixRslt instance is recalculated and returned on every call, so
+			// callers holding an earlier result see it change.
+			_FMixRslt.calculate(Name, Hu, _aFBDsc, _aFRDsc, uGe, PFrac, ExceAir);
+			return _FMixRslt;
 		}
 
 		[Browsable(false)]
