@@ -23,10 +23,8 @@ namespace UGaspropLib.Units
 		/// </summary>
 		internal static double Pot(double X, double Y) {
 			int S;
-			double Result;
 			if (X == 0) {
-				Result = 0;
-				return Result;
+				return 0;
 			}
 			else {
 				S = 1;
@@ -35,8 +33,7 @@ namespace UGaspropLib.Units
 				if (Borland.Delphi.Units.System.Frac(CheckFinite(Y / 2)) != 0 && X < 0) {
 					S = -1;
 				}
-				Result = CheckFinite(Borland.Delphi.Units.System.Exp(CheckFinite(Y * Borland.Delphi.Units.System.Ln(CheckFinite(Math.Abs(X))))) * S);
-				return Result;
+				return CheckFinite(Borland.Delphi.Units.System.Exp(CheckFinite(Y * Borland.Delphi.Units.System.Ln(CheckFinite(Math.Abs(X))))) * S);
 			}
 		}
 		public static void SystemInstaller() {
