@@ -5,7 +5,7 @@ namespace dalvaLor
         [System.STAThread]
         private static void Main()
         {
-            dalvaLor.Units.dalvaLor.fo();
+            dalvaLor.Units.dalvaLor.Run();
         }
     }
 }

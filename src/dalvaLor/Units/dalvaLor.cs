@@ -7,7 +7,7 @@ namespace dalvaLor.Units
     public sealed class dalvaLor
     {
         /// <summary>
-        /// Runs once, before fo() is first touched, so every module listed is initialised before
+        /// Runs once, before Run() is first touched, so every module listed is initialised before
         /// the window opens.
         /// </summary>
         static dalvaLor()
@@ -57,7 +57,7 @@ namespace dalvaLor.Units
         /// drag-and-drop and common dialogs.
         /// </summary>
         [STAThread]
-        public static void fo()
+        public static void Run()
         {
             // Blocks until the licensing window closes, and the application exits afterwards.
             Application.Run(new SyleDorLic.TWinForm9());
