@@ -60,7 +60,7 @@ namespace FuelComposition
 		/// </summary>
 		public double get_FractionSum()
 		{
-			double num = 0.0;
+			double sum = 0.0;
 			// A copy of the rows is walked, so a deleted row can be removed from the table on the
 			// way.
 			foreach (DataRow dataRow in new ArrayList(_dT.Rows))
@@ -73,7 +73,7 @@ namespace FuelComposition
 						// than converted, so a blank cell counts as zero.
 						if (Borland.Delphi.Units.System.CompareStr(dataRow["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
 						{
-							num += Convert.ToDouble(dataRow["Masse-Anteil [ g/kg]"]);
+							sum += Convert.ToDouble(dataRow["Masse-Anteil [ g/kg]"]);
 						}
 					}
 					else
@@ -81,17 +81,17 @@ namespace FuelComposition
 						_dT.Rows.Remove(dataRow);
 					}
 				}
-                catch (Exception ex2)
+                catch (Exception ex)
 				{
 					// Exceptions per row are stored and cleared at once, so a bad row is silently
 					// left out of the sum.
-					Borland.Delphi.Units.System.ExceptionObject = ex2;
+					Borland.Delphi.Units.System.ExceptionObject = ex;
 					Borland.Delphi.Units.System.ExceptionObject = null;
 				}
 			}
 			// Ash is not a table row, so it is added on top: rows 850 + 50 g/kg plus ash 100 gives
 			// 1000.
-			return num + _AshFraction;
+			return sum + _AshFraction;
 		}
 
 		/// <summary>
@@ -107,20 +107,20 @@ namespace FuelComposition
 			{
 				// Walks the rows from last to first and, unlike get_FractionSum, leaves deleted
 				// rows in place.
-				int num = _dT.Rows.Count;
-				double num2 = _AshFraction;
-				if (num > 0)
+				int i = _dT.Rows.Count;
+				double sum = _AshFraction;
+				if (i > 0)
 				{
 					do
 					{
-						num--;
+						i--;
 						try
 						{
-							if (_dT.Rows[num].RowState != DataRowState.Deleted)
+							if (_dT.Rows[i].RowState != DataRowState.Deleted)
 							{
-								if (Borland.Delphi.Units.System.CompareStr(_dT.Rows[num]["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
+								if (Borland.Delphi.Units.System.CompareStr(_dT.Rows[i]["Masse-Anteil [ g/kg]"].ToString(), "") != 0)
 								{
-									num2 += Convert.ToDouble(_dT.Rows[num]["Masse-Anteil [ g/kg]"]);
+									sum += Convert.ToDouble(_dT.Rows[i]["Masse-Anteil [ g/kg]"]);
 								}
 							}
 						}
@@ -130,11 +130,11 @@ namespace FuelComposition
 							Borland.Delphi.Units.System.ExceptionObject = null;
 						}
 					}
-					while (num > 0);
+					while (i > 0);
 				}
 				// Convert.ToInt32 rounds to nearest (banker's rounding at .5), so totals from
 				// 999.5 up to 1000.5 both count as valid; 999.4 does not.
-				return Convert.ToInt32(num2) == 1000;
+				return Convert.ToInt32(sum) == 1000;
 			}
 		}
 
@@ -191,9 +191,9 @@ namespace FuelComposition
 						_aFBDsc.Add(cVerbElementDescrBase);
 						_aFRDsc.Add(value);
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.ExceptionObject = ex3;
+						Borland.Delphi.Units.System.ExceptionObject = ex;
 						Borland.Delphi.Units.System.ExceptionObject = null;
 					}
 				}
