@@ -3,11 +3,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 using Borland.Delphi;
-using C1.Win.C1FlexGrid;
-using C1.Win.C1Command;
-using C1.Win.C1Input;
 using SyleDorElementDescrBase;
 
 namespace SyleDorElementRslt

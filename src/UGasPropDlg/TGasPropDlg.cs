@@ -5,8 +5,6 @@ namespace UGasPropDlg
 {
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using C1.Win.C1Command;
-	using C1.Win.C1FlexGrid;
 	using C1.Win.C1Input;
 	
 	///<summary>
