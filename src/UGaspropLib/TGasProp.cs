@@ -255,7 +255,7 @@ namespace UGaspropLib
 				
 				W = 0.0;
 				
-				// The loop stops before SO3, and SO3 gets its own temperature fits below.
+				// The loop stops before SO3, which gets its own temperature fits below.
 				// Components with a zero mass fraction add nothing.
 				for (I = eGMPercent.Air; I < eGMPercent.SO3; I++)
 				{
